@@ -1,0 +1,16 @@
+/*
+ * Starts the loader's main form and blocks until it closes.
+ */
+using System.Windows.Forms;
+
+
+
+class eAuthenticateClass
+{
+    public static void MyAppFunction()
+    {
+        RalteNex.MainForm myForm = new RalteNex.MainForm();
+        Application.Run(myForm);
+    }
+
+}
