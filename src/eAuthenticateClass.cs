@@ -7,6 +7,12 @@ using System.Windows.Forms;
 
 class eAuthenticateClass
 {
+    [System.STAThread]
+    static void Main()
+    {
+        MyAppFunction();
+    }
+
     public static void MyAppFunction()
     {
         RalteNex.MainForm myForm = new RalteNex.MainForm();

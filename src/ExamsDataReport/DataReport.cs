@@ -16,7 +16,6 @@ namespace ExamsDataReport
     using System.Data;
     using System.IO;
     using System.Windows.Forms;
-    using ExamsDBResult;
 
     public class DataReport : System.IDisposable
     {
@@ -59,6 +58,11 @@ namespace ExamsDataReport
         /// must have returned 0 first.
         /// </summary>
         private StreamWriter swRptFile;
+
+        public DataReport(TextBox parentEventDisplay)
+        {
+            outputWnd = parentEventDisplay;
+        }
 
         private void ReleaseResources()
         {

@@ -10,7 +10,6 @@
  */
 namespace ExamsDataReport
 {
-	using MapNumber;
 	using System;
 	using System.Collections;
 	using System.Collections.Specialized;
@@ -81,6 +80,16 @@ namespace ExamsDataReport
 		private string currentImportDataPath;
 
 		#region "Public Subroutines"
+		public int CreateDataReport(string importDataPath, string dataReportPath, ArrayList uniqueSettingIdList)
+		{
+			throw new NotImplementedException("CreateDataReport: issue 4");
+		}
+
+		public int CreateFireReport(string importDataPath, string dataReportPath, ArrayList uniqueFireIdList)
+		{
+			throw new NotImplementedException("CreateFireReport: issue 4");
+		}
+
 		/// <summary>
 		/// Stores a version string; this setter and the five that follow only assign their field.
 		/// </summary>

@@ -383,7 +383,7 @@ namespace RalteNex
                             if (importDb.importDs.HasErrors)
                             {
                                 xlr = new LoadErrorReport();
-                                xlr.set_ApplicationVersion(applicationVersion);
+                                xlr.ApplicationVersion = applicationVersion;
                                 // The report goes to a fixed text file path and names
                                 // importDataPath as the source of the import.
                                 xlr.Initialize("C:\\Exams\\DbLoaderFiles\\ExamsPcPdrDataErrors.txt", importDataPath);

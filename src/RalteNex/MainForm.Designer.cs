@@ -916,7 +916,7 @@ namespace RalteNex
 			{
 				rptView = new ReportView();
 				dataReportPath = Path.GetFullPath(dataReportPath);
-				rptView.DataReportFilePath = dataReportPath;
+				rptView.set_DataReportFilePath(dataReportPath);
 				importDataPath = Path.GetFullPath(importDataPath).ToLower();
 				rptView.ShowDialog();
 			}
@@ -1096,12 +1096,12 @@ namespace RalteNex
 				rptFileName = Path.GetFileName(importDataPath);
 				rptFileName = rptFileName.Substring(0, rptFileName.LastIndexOf(".")) +
 					"_drpt.txt";
-				drMgr.ApplicationVersion = applicationVersion;
-				drMgr.LoaderVersion = loaderVersion;
-				drMgr.DbVersion = "Report Only";
-				drMgr.XsdVersion = xsdVersion;
-				drMgr.DataFileVersion = dataFileVersion;
-				drMgr.CollectorVersion = collectorVersion;
+				drMgr.set_ApplicationVersion(applicationVersion);
+				drMgr.set_LoaderVersion(loaderVersion);
+				drMgr.set_DbVersion("Report Only");
+				drMgr.set_XsdVersion(xsdVersion);
+				drMgr.set_DataFileVersion(dataFileVersion);
+				drMgr.set_CollectorVersion(collectorVersion);
 				dataReportPath = dbLoaderFilesPath + rptFileName;
 				dataReportPath = dataReportPath.ToLower();
 				status = drMgr.CreateDataReport(importDataPath, dataReportPath, arlUniqueSettingIdList);

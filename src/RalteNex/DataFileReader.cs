@@ -1,0 +1,78 @@
+/*
+ * The reading half of DataFile. A data file is plain text: its first line holds "Exams", a line
+ * "[Name]" starts the section whose records go into the public list arlName, and each following
+ * non-empty line up to the next section line is one record of that list, kept as written.
+ */
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Diagnostics;
+
+namespace RalteNex
+{
+	/// <summary>
+	/// The native reader that DataFile.umPdrFile points at. The reading itself is managed code.
+	/// </summary>
+	public struct UMDataFile
+	{
+	}
+
+	public partial class DataFile
+	{
+		/// <summary>
+		/// Fills every public ArrayList from the data file. Returns 0, or 99 for a file that is
+		/// missing or not of the format.
+		/// </summary>
+		public int OpenDataFile(string filePath)
+		{
+			ArrayList section = null;
+			string line = null;
+
+			foreach (FieldInfo field in GetType().GetFields())
+			{
+				field.SetValue(this, new ArrayList());
+			}
+			if (filePath == null || !File.Exists(filePath))
+			{
+				Trace.WriteLine("Data file " + filePath + " does not exist!", "DataFile::OpenDataFile");
+				return 99;
+			}
+			using (StreamReader sReader = new StreamReader(filePath))
+			{
+				line = sReader.ReadLine();
+				if (line == null || line.IndexOf("Exams") < 0)
+				{
+					Trace.WriteLine(filePath + " is not a data file!", "DataFile::OpenDataFile");
+					return 99;
+				}
+				while ((line = sReader.ReadLine()) != null)
+				{
+					if (line.StartsWith("[") && line.TrimEnd().EndsWith("]"))
+					{
+						FieldInfo field = GetType().GetField("arl" + line.Trim().Trim('[', ']'));
+						section = field == null ? null : (ArrayList)field.GetValue(this);
+					}
+					else if (section != null && line.Trim().Length > 0)
+					{
+						section.Add(line);
+					}
+				}
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Releases the records the reader holds.
+		/// </summary>
+		private unsafe void asr()
+		{
+			foreach (FieldInfo field in GetType().GetFields())
+			{
+				field.SetValue(this, null);
+			}
+			umPdrFile = null;
+			DisposeNow();
+		}
+	}
+}
