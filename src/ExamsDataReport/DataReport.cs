@@ -62,6 +62,7 @@ namespace ExamsDataReport
         public DataReport(TextBox parentEventDisplay)
         {
             outputWnd = parentEventDisplay;
+            currentDataTitle = string.Empty;
         }
 
         private void ReleaseResources()
@@ -87,6 +88,14 @@ namespace ExamsDataReport
         public void set_DataVersion(string DataVersion)
         {
             dataVersion = DataVersion;
+        }
+        public void set_DamageAgents(System.Collections.ArrayList DamageAgents)
+        {
+            arlDamageAgents = DamageAgents;
+        }
+        public void set_DamageSeverities(System.Collections.ArrayList DamageSeverities)
+        {
+            arlDamageSeverities = DamageSeverities;
         }
 
         /// <summary>

@@ -80,14 +80,106 @@ namespace ExamsDataReport
 		private string currentImportDataPath;
 
 		#region "Public Subroutines"
+		/// <summary>
+		/// Imports the selected settings and writes their sections, plot by plot, then the plots
+		/// by sample design table. Returns 99 when the import fails, else the OR of the codes.
+		/// </summary>
 		public int CreateDataReport(string importDataPath, string dataReportPath, ArrayList uniqueSettingIdList)
 		{
-			throw new NotImplementedException("CreateDataReport: issue 4");
+			int retVal = 0;
+			DataRow[] plotRows = null;
+			RalteNex.DataFile dataFile = null;
+			string thisPlotId = null;
+
+			currentImportDataPath = importDataPath;
+			currentDataReportPath = dataReportPath;
+
+			dataFileImport.set_ApplicationVersion(applicationVersion);
+			dataFileImport.set_LoaderVersion(loaderVersion);
+			dataFileImport.set_XsdVersion(xsdVersion);
+			dataFileImport.set_DbVersion(dbVersion);
+			dataFileImport.set_CollectorVersion(collectorVersion);
+			if (dataFileImport.ImportData(importDataPath, uniqueSettingIdList) != 0)
+			{
+				return 99;
+			}
+
+			// The damage lookups are read from the data file itself, since the importer lets go
+			// of its reader when ImportData ends.
+			dataFile = new RalteNex.DataFile();
+			dataFile.OpenDataFile(importDataPath);
+			dataRpt.set_DamageAgents(dataFile.arlDamageAgents);
+			dataRpt.set_DamageSeverities(dataFile.arlDamageSeverities);
+
+			dataRpt.set_ApplicationVersion(applicationVersion);
+			dataRpt.set_LoaderVersion(loaderVersion);
+			dataRpt.set_CollectorVersion(collectorVersion);
+			dataRpt.set_DataVersion(dataFileVersion);
+			retVal = dataRpt.CreateDataReportFile(importDataPath, dataReportPath);
+			if (retVal != 0)
+			{
+				return retVal;
+			}
+
+			foreach (string thisUniqueSettingId in uniqueSettingIdList)
+			{
+				retVal = retVal | Setting(thisUniqueSettingId);
+				retVal = retVal | SettingRemarks(thisUniqueSettingId);
+				retVal = retVal | StandDamage(thisUniqueSettingId);
+				retVal = retVal | SpeciesMgtInt(thisUniqueSettingId);
+				retVal = retVal | DesignCriteria(thisUniqueSettingId);
+
+				plotRows = dataFileImport.importDb.dtblSettingData.Select(
+					"DR_PTYPE = 'PLOT_DATA'"
+					+ " AND "
+					+ "DR_UID = '" + thisUniqueSettingId + "'");
+				for (int i = 0; i < plotRows.Length; i++)
+				{
+					thisPlotId = plotRows[i]["DR_PID"].ToString();
+					retVal = retVal | PlotMeas(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | PlotHistory(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | TreeMeas(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | WitnessTree(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | TreeDamage(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | TreeRemarks(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | VegMeas(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | SfcMeas(thisUniqueSettingId, thisPlotId);
+					retVal = retVal | DnwdyMeas(thisUniqueSettingId, thisPlotId);
+				}
+			}
+			retVal = retVal | PlotsBySample(uniqueSettingIdList);
+
+			retVal = retVal | dataRpt.CloseDataReportFile();
+			return retVal;
 		}
 
+		/// <summary>
+		/// Imports the selected fires and writes the fire section. Returns 99 when the import
+		/// fails, else the OR of the codes.
+		/// </summary>
 		public int CreateFireReport(string importDataPath, string dataReportPath, ArrayList uniqueFireIdList)
 		{
-			throw new NotImplementedException("CreateFireReport: issue 4");
+			int retVal = 0;
+
+			currentImportDataPath = importDataPath;
+			currentDataReportPath = dataReportPath;
+
+			if (dataFileImport.ImportFireData(importDataPath, uniqueFireIdList) != 0)
+			{
+				return 99;
+			}
+
+			dataRpt.set_ApplicationVersion(applicationVersion);
+			retVal = dataRpt.CreateDataReportFile(importDataPath, dataReportPath);
+			if (retVal != 0)
+			{
+				return retVal;
+			}
+
+			retVal = retVal | FireInformation();
+
+			retVal = retVal | dataRpt.CloseDataReportFile();
+			return retVal;
 		}
 
 		/// <summary>
