@@ -39,6 +39,18 @@ namespace RalteNex
                 this.printPreviewDialog.MinimumSize = new Size(375, 250);
                 this.printPreviewDialog.TransparencyKey = Color.Empty;
                 this.printPreviewDialog.Visible = false;
+                // Mono's preview toolbar has a print button (tag 0) that prints nothing; closing the
+                // preview with OK instead lets btnPreviewReport_Click print the report.
+                foreach (Control control in this.printPreviewDialog.Controls)
+                {
+                    if (control is ToolBar)
+                    {
+                        ((ToolBar)control).ButtonClick += delegate(object sender, ToolBarButtonClickEventArgs e)
+                        {
+                            if (0.Equals(e.Button.Tag)) { this.printPreviewDialog.DialogResult = DialogResult.OK; }
+                        };
+                    }
+                }
 
                 //default fonts and print settings
                 this.documentFont = new Font("Lucida Console", 6F);
@@ -273,7 +285,9 @@ namespace RalteNex
                     if (previewResult == DialogResult.OK)
                     {
                         // Printing from the preview works because the last preview page restored
-                        // bodyText and reset the counters.
+                        // bodyText and reset the counters. Mono's preview left its own controller on
+                        // the document, so the printer's is put back first.
+                        printDocument.PrintController = new StandardPrintController();
                         printDocument.Print();
 
                         // delete the local report file
@@ -341,6 +355,9 @@ namespace RalteNex
             // is the number printed in the footer.
             pageNumber = 1;
             printDocument.PrinterSettings = printDialog.PrinterSettings;
+            // Mono's print dialog wraps the document's controller in one that its preview then
+            // keeps, which sends a preview to the printer; a plain controller avoids that.
+            printDocument.PrintController = new StandardPrintController();
 
             return value;
         }
@@ -350,9 +367,16 @@ namespace RalteNex
             float lineHeight = documentFont.GetHeight(e.Graphics);
 
             RectangleF marginBounds = new RectangleF(0f, 0f, 0f, 0f);
-            // A negative clip origin means the graphics already match the page, so the margins are
-            // used as they are; otherwise they are shifted by half the unprintable border.
-            if (e.Graphics.VisibleClipBounds.X < 0.0)
+            // Mono's printer graphics, the one with an empty clip, draws a hundredth of an inch as a
+            // point, so it is scaled down to the page.
+            if (e.Graphics.VisibleClipBounds.IsEmpty)
+            {
+                e.Graphics.ScaleTransform(0.72F, 0.72F);
+            }
+            // A negative clip origin, or the empty clip Mono gives, means the graphics already match
+            // the page, so the margins are used as they are; otherwise they are shifted by half the
+            // unprintable border.
+            if (e.Graphics.VisibleClipBounds.X < 0.0 || e.Graphics.VisibleClipBounds.IsEmpty)
             {
                 //document graphic is standard
                 marginBounds = new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top, e.MarginBounds.Width, e.MarginBounds.Height);
