@@ -939,7 +939,7 @@ namespace RalteNex
 			// Display load report if it exists.
 			if (File.Exists(loadReportPath) && applicationStatus != 99)
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", loadReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + loadReportPath + "\"");
 			}
 			else if (applicationStatus != 99)
 			{
@@ -957,7 +957,7 @@ namespace RalteNex
 			// and error report exists.
 			if (File.Exists(errorReportPath) && applicationStatus == 99)
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", errorReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + errorReportPath + "\"");
 			}
 		}
 		//------------------------------------------------------------------
@@ -966,7 +966,7 @@ namespace RalteNex
 			// Display import log
 			if (File.Exists(importLogPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", importLogPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + importLogPath + "\"");
 			}
 			else
 			{
@@ -979,7 +979,7 @@ namespace RalteNex
 			// Display trace log
 			if (File.Exists(traceLogPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", traceLogPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + traceLogPath + "\"");
 			}
 			else
 			{
@@ -992,7 +992,7 @@ namespace RalteNex
 			// Display data report
 			if (File.Exists(dataReportPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", dataReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + dataReportPath + "\"");
 			}
 			else
 			{
