@@ -47,6 +47,7 @@ namespace RalteNex
 		public ArrayList	arlVegPlotDesign;
 		public ArrayList	arlSfcMeas;
 		public ArrayList	arlTreeMeas;
+		public ArrayList	arlTreeDamage;
 		public ArrayList	arlVegMeasByLifeform;
 		public ArrayList	arlVegMeasBySpeciesLayer;
 		public ArrayList	arlVegMeasBySpecies;

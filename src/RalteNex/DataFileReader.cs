@@ -1,10 +1,12 @@
 /*
  * The reading half of DataFile. A data file is plain text: its first line holds "Exams", a line
  * "[Name]" starts the section whose records go into the public list arlName, and each following
- * non-empty line up to the next section line is one record of that list, kept as written.
+ * non-empty line up to the next section line is one record of that list, kept as written. Of an
+ * exported PdrCseData.xml only the setting and version records are read.
  */
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;
@@ -37,6 +39,22 @@ namespace RalteNex
 			{
 				Trace.WriteLine("Data file " + filePath + " does not exist!", "DataFile::OpenDataFile");
 				return 99;
+			}
+			if (filePath.EndsWith(".xml"))
+			{
+				// An exported PdrCseData.xml: each setting row gives a record with the setting
+				// id at field 0 and its date at field 11, the version row the version record.
+				DataSet ds = new DataSet();
+				ds.ReadXml(filePath);
+				foreach (DataRow row in ds.Tables["SETTING_DATA"].Select("DR_PTYPE = 'SETTING_DATA'"))
+				{
+					arlSettingData.Add(row["DR_UID"].ToString().Replace("_", new string(' ', 11)));
+				}
+				foreach (DataRow row in ds.Tables["VERSION"].Rows)
+				{
+					arlVersionInformation.Add(row["COLLECTOR_VERSION"] + " created by " + row["LOADER_VERSION"]);
+				}
+				return 0;
 			}
 			using (StreamReader sReader = new StreamReader(filePath))
 			{

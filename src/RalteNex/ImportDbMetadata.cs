@@ -1014,6 +1014,8 @@ namespace RalteNex
             this.sdctSettingDataXMap.Add("strStandOrPlot","STAND_OR_PLOT");
             this.sdctSettingDataXMap.Add("Structure","STRUCTURE");
             this.sdctSettingDataXMap.Add("UserCode","USER_CODE");
+            // Setting and plot remarks fill the REMARKS of their SETTING_DATA or PLOT_DATA row.
+            this.sdctSettingDataXMap.Add("Remarks","REMARKS");
 
             // Stand damage map: prefix keys plus three damage keys, with no "unused" entry.
             this.sdctStandDamageXMap.Clear();

@@ -1272,6 +1272,7 @@ namespace RalteNex
 		private int ImportData()
 		{
 			int status = 0;
+			DataFileImport dataFileImport = null;
 
 			Cursor.Current = Cursors.WaitCursor;
 			statusBarMainPanel.Text = "Converting";
@@ -1280,6 +1281,13 @@ namespace RalteNex
 			if (status == 0)
 			{
 				GetUniqueSettingIdList();
+				dataFileImport = new DataFileImport(tbxOutputWindow);
+				dataFileImport.set_ApplicationVersion(applicationVersion);
+				dataFileImport.set_LoaderVersion(loaderVersion);
+				dataFileImport.set_XsdVersion(xsdVersion);
+				dataFileImport.set_DbVersion(dbVersion);
+				dataFileImport.set_CollectorVersion(collectorVersion);
+				status = dataFileImport.ImportData(importDataPath, arlUniqueSettingIdList);
 				if (status == 99)
 				{
 					timerControlFlash.Start();
