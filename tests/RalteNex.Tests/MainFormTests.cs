@@ -16,7 +16,7 @@ namespace RalteNex.Tests
             var available = Ui.List(form, "lvwAvailableItems");
             Assert.Equal(3, available.Items.Count);
             Assert.Equal("0105030001001", available.Items[0].Text);
-            Assert.Equal("20260615", available.Items[0].SubItems[1].Text);
+            Assert.Equal("06/15/2026", available.Items[0].SubItems[1].Text);
             Assert.Contains("Data File created by: 5.2.0.1 created by", Ui.Output(form));
             // the test runner's arguments are not one data file: the standalone message shows first
             Assert.True(dialogs.IndexOf("Exams Data Report - Standalone Usage Invalid") < dialogs.IndexOf("FireForm"));
@@ -99,7 +99,7 @@ namespace RalteNex.Tests
                 selected.Items[0].Selected = true;
                 Ui.Call(form, "lvwSelectedItems_DoubleClick", form, EventArgs.Empty);
                 counts[7] = available.Items.Count;
-                counts[8] = available.Items[2].SubItems[1].Text == "20260620" ? 1 : 0;
+                counts[8] = available.Items[2].SubItems[1].Text == "06/20/2026" ? 1 : 0;
             });
             Assert.Equal(new[] { 1, 2, 3, 1, 3, 1, 1, 3, 1 }, counts);
         }
