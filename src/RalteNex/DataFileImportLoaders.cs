@@ -120,7 +120,7 @@ namespace RalteNex
         }
 
         /// <summary>
-        /// Down wood rows take the setting's down wood record type as DR_STYPE.
+        /// Down wood rows take the setting's down wood record type as DR_STYPE (their DRSequence field fills DR_SEQUENCE).
         /// </summary>
         private Int32 DnwdyMeas(string uniqueSettingId, int uniqueSettingIdIndex)
         {
