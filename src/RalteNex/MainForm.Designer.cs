@@ -1305,6 +1305,8 @@ namespace RalteNex
 				tbxOutputWindow.AppendText("\r\nConversion Successful.\r\n");
 				Trace.WriteLine("\r\nConversion Successful.");
 				statusBarMainPanel.Text = "Successful";
+				// the exported XML can now be opened
+				radioButtonImportXml.Enabled = true;
 			}
 
 			// If exists, enable data matching report view button
