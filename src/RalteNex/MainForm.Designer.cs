@@ -939,7 +939,7 @@ namespace RalteNex
 			// Display load report if it exists.
 			if (File.Exists(loadReportPath) && applicationStatus != 99)
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", loadReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + loadReportPath + "\"");
 			}
 			else if (applicationStatus != 99)
 			{
@@ -957,7 +957,7 @@ namespace RalteNex
 			// and error report exists.
 			if (File.Exists(errorReportPath) && applicationStatus == 99)
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", errorReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + errorReportPath + "\"");
 			}
 		}
 		//------------------------------------------------------------------
@@ -966,7 +966,7 @@ namespace RalteNex
 			// Display import log
 			if (File.Exists(importLogPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", importLogPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + importLogPath + "\"");
 			}
 			else
 			{
@@ -979,7 +979,7 @@ namespace RalteNex
 			// Display trace log
 			if (File.Exists(traceLogPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", traceLogPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + traceLogPath + "\"");
 			}
 			else
 			{
@@ -992,7 +992,7 @@ namespace RalteNex
 			// Display data report
 			if (File.Exists(dataReportPath))
 			{
-				System.Diagnostics.Process.Start("Notepad.exe", dataReportPath);
+				System.Diagnostics.Process.Start("Notepad.exe", "\"" + dataReportPath + "\"");
 			}
 			else
 			{
@@ -1272,6 +1272,7 @@ namespace RalteNex
 		private int ImportData()
 		{
 			int status = 0;
+			DataFileImport dataFileImport = null;
 
 			Cursor.Current = Cursors.WaitCursor;
 			statusBarMainPanel.Text = "Converting";
@@ -1280,6 +1281,13 @@ namespace RalteNex
 			if (status == 0)
 			{
 				GetUniqueSettingIdList();
+				dataFileImport = new DataFileImport(tbxOutputWindow);
+				dataFileImport.set_ApplicationVersion(applicationVersion);
+				dataFileImport.set_LoaderVersion(loaderVersion);
+				dataFileImport.set_XsdVersion(xsdVersion);
+				dataFileImport.set_DbVersion(dbVersion);
+				dataFileImport.set_CollectorVersion(collectorVersion);
+				status = dataFileImport.ImportData(importDataPath, arlUniqueSettingIdList);
 				if (status == 99)
 				{
 					timerControlFlash.Start();
@@ -1297,6 +1305,8 @@ namespace RalteNex
 				tbxOutputWindow.AppendText("\r\nConversion Successful.\r\n");
 				Trace.WriteLine("\r\nConversion Successful.");
 				statusBarMainPanel.Text = "Successful";
+				// the exported XML can now be opened
+				radioButtonImportXml.Enabled = true;
 			}
 
 			// If exists, enable data matching report view button
