@@ -141,24 +141,48 @@ namespace ExamsDataReport
             arlSettingDataSct1HdrFlds.Add("DISTRICT"); arlSettingDataSct1ValFormat.Add("{0,-8}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("DISTRICT", "DISTRICT_NO");
             arlSettingDataSct1HdrFlds.Add("STAND"); arlSettingDataSct1ValFormat.Add("{0,-6}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("STAND", "STAND_ID");
             arlSettingDataSct1HdrFlds.Add("SETTING"); arlSettingDataSct1ValFormat.Add("{0,-7}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("SETTING", "SETTING_ID");
-            arlSettingDataSct1HdrFlds.Add("MEAS DATE"); arlSettingDataSct1ValFormat.Add("{0,-9}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("MEAS DATE", "MEASUREMENT_DATE");
-            arlSettingDataSct1HdrFlds.Add("PROJECT"); arlSettingDataSct1ValFormat.Add("{0,-30}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("PROJECT", "PROJECT_NAME");
-            arlSettingDataSct1HdrFlds.Add("EXAMINER"); arlSettingDataSct1ValFormat.Add("{0,-20}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("EXAMINER", "EXAMINER");
+            arlSettingDataSct1HdrFlds.Add("MEAS DATE"); arlSettingDataSct1ValFormat.Add("{0,-10}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("MEAS DATE", "MEASUREMENT_DATE");
             arlSettingDataSct1HdrFlds.Add("EXAM"); arlSettingDataSct1ValFormat.Add("{0,-4}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("EXAM", "EXAM_CODE");
             arlSettingDataSct1HdrFlds.Add("PURPOSE"); arlSettingDataSct1ValFormat.Add("{0,-7}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("PURPOSE", "PURPOSE_CODE");
+            arlSettingDataSct1HdrFlds.Add("EXAMINER"); arlSettingDataSct1ValFormat.Add("{0,-15}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("EXAMINER", "EXAMINER");
+            arlSettingDataSct1HdrFlds.Add("PROJECT"); arlSettingDataSct1ValFormat.Add("{0,-25}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("PROJECT", "PROJECT_NAME");
+            arlSettingDataSct1HdrFlds.Add("ACRES"); arlSettingDataSct1ValFormat.Add("{0,8}"); arlSettingDataSct1ValJustify.Add("R"); sdctSettingDataXMap.Add("ACRES", "ACRES");
 
             arlSettingDataSct2HdrFlds = new ArrayList();
             arlSettingDataSct2ValFormat = new ArrayList();
             arlSettingDataSct2ValJustify = new ArrayList();
-            arlSettingDataSct2HdrFlds.Add("ACRES"); arlSettingDataSct2ValFormat.Add("{0,8}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("ACRES", "ACRES");
-            arlSettingDataSct2HdrFlds.Add("ELEV"); arlSettingDataSct2ValFormat.Add("{0,6}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("ELEV", "ELEVATION");
+            arlSettingDataSct2HdrFlds.Add("OWNER"); arlSettingDataSct2ValFormat.Add("{0,-5}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("OWNER", "OWNER");
+            arlSettingDataSct2HdrFlds.Add("STATE"); arlSettingDataSct2ValFormat.Add("{0,-5}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("STATE", "STATE");
+            arlSettingDataSct2HdrFlds.Add("COUNTY"); arlSettingDataSct2ValFormat.Add("{0,-6}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("COUNTY", "COUNTY");
+            arlSettingDataSct2HdrFlds.Add("LAT DEG"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LAT DEG", "LATITUDE_DEG");
+            arlSettingDataSct2HdrFlds.Add("LAT MIN"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LAT MIN", "LATITUDE_MIN");
+            arlSettingDataSct2HdrFlds.Add("LAT SEC"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LAT SEC", "LATITUDE_SEC");
+            arlSettingDataSct2HdrFlds.Add("LON DEG"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LON DEG", "LONGITUDE_DEG");
+            arlSettingDataSct2HdrFlds.Add("LON MIN"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LON MIN", "LONGITUDE_MIN");
+            arlSettingDataSct2HdrFlds.Add("LON SEC"); arlSettingDataSct2ValFormat.Add("{0,7}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LON SEC", "LONGITUDE_SEC");
+            arlSettingDataSct2HdrFlds.Add("DATUM"); arlSettingDataSct2ValFormat.Add("{0,-6}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("DATUM", "LAT_LON_DATUM");
+            arlSettingDataSct2HdrFlds.Add("DECL"); arlSettingDataSct2ValFormat.Add("{0,4}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("DECL", "DECLINATION");
+            arlSettingDataSct2HdrFlds.Add("ELEV"); arlSettingDataSct2ValFormat.Add("{0,5}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("ELEV", "ELEVATION");
             arlSettingDataSct2HdrFlds.Add("SLOPE"); arlSettingDataSct2ValFormat.Add("{0,5}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("SLOPE", "SLOPE");
             arlSettingDataSct2HdrFlds.Add("ASPECT"); arlSettingDataSct2ValFormat.Add("{0,6}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("ASPECT", "ASPECT");
+            arlSettingDataSct2HdrFlds.Add("LOCATION"); arlSettingDataSct2ValFormat.Add("{0,-25}"); arlSettingDataSct2ValJustify.Add("R"); sdctSettingDataXMap.Add("LOCATION", "LOCATION");
 
             arlSettingDataSct3HdrFlds = new ArrayList();
             arlSettingDataSct3ValFormat = new ArrayList();
             arlSettingDataSct3ValJustify = new ArrayList();
-            arlSettingDataSct3HdrFlds.Add("PV CODE"); arlSettingDataSct3ValFormat.Add("{0,-10}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("PV CODE", "PV_CODE");
+            arlSettingDataSct3HdrFlds.Add("PV CODE"); arlSettingDataSct3ValFormat.Add("{0,-7}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("PV CODE", "PV_CODE");
+            arlSettingDataSct3HdrFlds.Add("PV REF"); arlSettingDataSct3ValFormat.Add("{0,-6}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("PV REF", "PV_REF_CODE");
+            arlSettingDataSct3HdrFlds.Add("EV CODE"); arlSettingDataSct3ValFormat.Add("{0,-7}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("EV CODE", "EV_CODE");
+            arlSettingDataSct3HdrFlds.Add("EV REF"); arlSettingDataSct3ValFormat.Add("{0,-6}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("EV REF", "EV_REF_CODE");
+            arlSettingDataSct3HdrFlds.Add("STRATUM"); arlSettingDataSct3ValFormat.Add("{0,-7}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("STRATUM", "STRATUM");
+            arlSettingDataSct3HdrFlds.Add("STRUCTURE"); arlSettingDataSct3ValFormat.Add("{0,-9}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("STRUCTURE", "STRUCTURE");
+            arlSettingDataSct3HdrFlds.Add("FUEL MODEL"); arlSettingDataSct3ValFormat.Add("{0,-10}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("FUEL MODEL", "FUEL_MODEL");
+            arlSettingDataSct3HdrFlds.Add("FUEL PHOTO"); arlSettingDataSct3ValFormat.Add("{0,-10}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("FUEL PHOTO", "FUEL_PHOTO_REFERENCE");
+            arlSettingDataSct3HdrFlds.Add("SLOPE POS"); arlSettingDataSct3ValFormat.Add("{0,-9}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("SLOPE POS", "SLOPE_POSITION");
+            arlSettingDataSct3HdrFlds.Add("HT GROW INT"); arlSettingDataSct3ValFormat.Add("{0,11}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("HT GROW INT", "HEIGTH_GROWTH_INTERVAL");
+            arlSettingDataSct3HdrFlds.Add("RAD GROW INT"); arlSettingDataSct3ValFormat.Add("{0,12}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("RAD GROW INT", "RADIAL_GROWTH_INTERVAL");
+            arlSettingDataSct3HdrFlds.Add("PRECISION"); arlSettingDataSct3ValFormat.Add("{0,-9}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("PRECISION", "PRECISION_PROTOCOL");
+            arlSettingDataSct3HdrFlds.Add("USER CODE"); arlSettingDataSct3ValFormat.Add("{0,-9}"); arlSettingDataSct3ValJustify.Add("R"); sdctSettingDataXMap.Add("USER CODE", "USER_CODE");
 
             arlSettingRemarksHdrFlds = new ArrayList();
             arlSettingRemarksValFormat = new ArrayList();
@@ -172,14 +196,15 @@ namespace ExamsDataReport
             arlStandDamageValJustify = new ArrayList();
             sdctStandDamageXMap = new StringDictionary();
             arlStandDamageHdrFlds.Add("CATEGORY"); arlStandDamageValFormat.Add("{0,-34}"); arlStandDamageValJustify.Add("R"); sdctStandDamageXMap.Add("CATEGORY", "CATEGORY_CODE");
-            arlStandDamageHdrFlds.Add("AGENT"); arlStandDamageValFormat.Add("{0,-40}"); arlStandDamageValJustify.Add("R"); sdctStandDamageXMap.Add("AGENT", "AGENT_CODE");
-            arlStandDamageHdrFlds.Add("SEVERITY"); arlStandDamageValFormat.Add("{0,-30}"); arlStandDamageValJustify.Add("R"); sdctStandDamageXMap.Add("SEVERITY", "SEVERITY_RATING_CODE");
+            arlStandDamageHdrFlds.Add("AGENT"); arlStandDamageValFormat.Add("{0,-36}"); arlStandDamageValJustify.Add("R"); sdctStandDamageXMap.Add("AGENT", "AGENT_CODE");
+            arlStandDamageHdrFlds.Add("SEVERITY"); arlStandDamageValFormat.Add("{0,-28}"); arlStandDamageValJustify.Add("R"); sdctStandDamageXMap.Add("SEVERITY", "SEVERITY_RATING_CODE");
 
             arlSpeciesMgtIntHdrFlds = new ArrayList();
             arlSpeciesMgtIntValFormat = new ArrayList();
             arlSpeciesMgtIntValJustify = new ArrayList();
             sdctSpeciesMgtIntXMap = new StringDictionary();
             arlSpeciesMgtIntHdrFlds.Add("SPECIES"); arlSpeciesMgtIntValFormat.Add("{0,-8}"); arlSpeciesMgtIntValJustify.Add("R"); sdctSpeciesMgtIntXMap.Add("SPECIES", "SPECIES_SYMBOL");
+            arlSpeciesMgtIntHdrFlds.Add("REMARKS"); arlSpeciesMgtIntValFormat.Add("{0,-60}"); arlSpeciesMgtIntValJustify.Add("R"); sdctSpeciesMgtIntXMap.Add("REMARKS", "REMARKS");
 
             arlSettingDesignHdrFlds = new ArrayList();
             arlSettingDesignValFormat = new ArrayList();
@@ -200,7 +225,21 @@ namespace ExamsDataReport
             arlPlotMeasValFormat = new ArrayList();
             arlPlotMeasValJustify = new ArrayList();
             sdctPlotMeasXMap = new StringDictionary();
-            arlPlotMeasHdrFlds.Add("PLOT"); arlPlotMeasValFormat.Add("{0,-6}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("PLOT", "PLOT_NUMBER");
+            arlPlotMeasHdrFlds.Add("PLOT"); arlPlotMeasValFormat.Add("{0,-6}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("PLOT", "DR_PID");
+            arlPlotMeasHdrFlds.Add("ELEV"); arlPlotMeasValFormat.Add("{0,5}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("ELEV", "ELEVATION");
+            arlPlotMeasHdrFlds.Add("SLOPE"); arlPlotMeasValFormat.Add("{0,5}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("SLOPE", "SLOPE");
+            arlPlotMeasHdrFlds.Add("ASPECT"); arlPlotMeasValFormat.Add("{0,6}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("ASPECT", "ASPECT");
+            arlPlotMeasHdrFlds.Add("SLOPE POS"); arlPlotMeasValFormat.Add("{0,-9}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("SLOPE POS", "SLOPE_POSITION");
+            arlPlotMeasHdrFlds.Add("LAT DEG"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LAT DEG", "LATITUDE_DEG");
+            arlPlotMeasHdrFlds.Add("LAT MIN"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LAT MIN", "LATITUDE_MIN");
+            arlPlotMeasHdrFlds.Add("LAT SEC"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LAT SEC", "LATITUDE_SEC");
+            arlPlotMeasHdrFlds.Add("LON DEG"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LON DEG", "LONGITUDE_DEG");
+            arlPlotMeasHdrFlds.Add("LON MIN"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LON MIN", "LONGITUDE_MIN");
+            arlPlotMeasHdrFlds.Add("LON SEC"); arlPlotMeasValFormat.Add("{0,7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("LON SEC", "LONGITUDE_SEC");
+            arlPlotMeasHdrFlds.Add("PV CODE"); arlPlotMeasValFormat.Add("{0,-7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("PV CODE", "PV_CODE");
+            arlPlotMeasHdrFlds.Add("EV CODE"); arlPlotMeasValFormat.Add("{0,-7}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("EV CODE", "EV_CODE");
+            arlPlotMeasHdrFlds.Add("FUEL MODEL"); arlPlotMeasValFormat.Add("{0,-10}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("FUEL MODEL", "FUEL_MODEL");
+            arlPlotMeasHdrFlds.Add("USER CODE"); arlPlotMeasValFormat.Add("{0,-9}"); arlPlotMeasValJustify.Add("R"); sdctPlotMeasXMap.Add("USER CODE", "USER_CODE");
 
             arlPlotRemarksHdrFlds = new ArrayList();
             arlPlotRemarksValFormat = new ArrayList();
@@ -221,18 +260,26 @@ namespace ExamsDataReport
             sdctTreeMeasurementXMap = new StringDictionary();
             arlTreeMeasurementHdrFlds.Add("TAG"); arlTreeMeasurementValFormat.Add("{0,-6}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("TAG", "TAG_ID");
             arlTreeMeasurementHdrFlds.Add("SPECIES"); arlTreeMeasurementValFormat.Add("{0,-8}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("SPECIES", "SPECIES_SYMBOL");
-            arlTreeMeasurementHdrFlds.Add("COUNT"); arlTreeMeasurementValFormat.Add("{0,5}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("COUNT", "TREE_COUNT");
             arlTreeMeasurementHdrFlds.Add("STATUS"); arlTreeMeasurementValFormat.Add("{0,-6}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("STATUS", "TREE_STATUS");
+            arlTreeMeasurementHdrFlds.Add("COUNT"); arlTreeMeasurementValFormat.Add("{0,5}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("COUNT", "TREE_COUNT");
             arlTreeMeasurementHdrFlds.Add("DBH"); arlTreeMeasurementValFormat.Add("{0,6}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("DBH", "DIAMETER");
             arlTreeMeasurementHdrFlds.Add("HEIGHT"); arlTreeMeasurementValFormat.Add("{0,6}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("HEIGHT", "HEIGHT");
+            arlTreeMeasurementHdrFlds.Add("CR"); arlTreeMeasurementValFormat.Add("{0,4}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("CR", "CROWN_RATIO");
+            arlTreeMeasurementHdrFlds.Add("CC"); arlTreeMeasurementValFormat.Add("{0,-4}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("CC", "CROWN_CLASS");
+            arlTreeMeasurementHdrFlds.Add("AGE"); arlTreeMeasurementValFormat.Add("{0,4}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("AGE", "AGE");
+            arlTreeMeasurementHdrFlds.Add("AZIMUTH"); arlTreeMeasurementValFormat.Add("{0,7}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("AZIMUTH", "AZIMUTH");
+            arlTreeMeasurementHdrFlds.Add("DISTANCE"); arlTreeMeasurementValFormat.Add("{0,8}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("DISTANCE", "DISTANCE");
+            arlTreeMeasurementHdrFlds.Add("DAMAGE"); arlTreeMeasurementValFormat.Add("{0,-6}"); arlTreeMeasurementValJustify.Add("R"); sdctTreeMeasurementXMap.Add("DAMAGE", "DAMAGE_PRESENT");
 
             arlWitnessTreesHdrFlds = new ArrayList();
             arlWitnessTreesValFormat = new ArrayList();
             arlWitnessTreesValJustify = new ArrayList();
             sdctWitnessTreesXMap = new StringDictionary();
+            arlWitnessTreesHdrFlds.Add("TYPE"); arlWitnessTreesValFormat.Add("{0,-6}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("TYPE", "WITNESS_TYPE");
             arlWitnessTreesHdrFlds.Add("TAG"); arlWitnessTreesValFormat.Add("{0,-6}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("TAG", "TAG_ID");
             arlWitnessTreesHdrFlds.Add("SPECIES"); arlWitnessTreesValFormat.Add("{0,-8}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("SPECIES", "SPECIES");
-            arlWitnessTreesHdrFlds.Add("DBH"); arlWitnessTreesValFormat.Add("{0,6}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("DBH", "DBH_DRC");
+            arlWitnessTreesHdrFlds.Add("DBH/DRC"); arlWitnessTreesValFormat.Add("{0,-7}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("DBH/DRC", "DBH_DRC");
+            arlWitnessTreesHdrFlds.Add("DIAMETER"); arlWitnessTreesValFormat.Add("{0,8}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("DIAMETER", "DIAMETER");
             arlWitnessTreesHdrFlds.Add("AZIMUTH"); arlWitnessTreesValFormat.Add("{0,7}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("AZIMUTH", "AZIMUTH");
             arlWitnessTreesHdrFlds.Add("DISTANCE"); arlWitnessTreesValFormat.Add("{0,8}"); arlWitnessTreesValJustify.Add("R"); sdctWitnessTreesXMap.Add("DISTANCE", "DISTANCE");
 
@@ -256,9 +303,9 @@ namespace ExamsDataReport
             sdctTreeDamageXMap = new StringDictionary();
             arlTreeDamageHdrFlds.Add("TAG"); arlTreeDamageValFormat.Add("{0,-6}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("TAG", "TAG_ID");
             arlTreeDamageHdrFlds.Add("CATEGORY"); arlTreeDamageValFormat.Add("{0,-34}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("CATEGORY", "CATEGORY_CODE");
-            arlTreeDamageHdrFlds.Add("AGENT"); arlTreeDamageValFormat.Add("{0,-40}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("AGENT", "AGENT_CODE");
+            arlTreeDamageHdrFlds.Add("AGENT"); arlTreeDamageValFormat.Add("{0,-36}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("AGENT", "AGENT_CODE");
             arlTreeDamageHdrFlds.Add("PART"); arlTreeDamageValFormat.Add("{0,-32}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("PART", "TREE_PART_CODE");
-            arlTreeDamageHdrFlds.Add("SEVERITY"); arlTreeDamageValFormat.Add("{0,-30}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("SEVERITY", "SEVERITY_RATING_CODE");
+            arlTreeDamageHdrFlds.Add("SEVERITY"); arlTreeDamageValFormat.Add("{0,-28}"); arlTreeDamageValJustify.Add("R"); sdctTreeDamageXMap.Add("SEVERITY", "SEVERITY_RATING_CODE");
 
             arlTreeRemarksHdrFlds = new ArrayList();
             arlTreeRemarksValFormat = new ArrayList();
@@ -273,6 +320,7 @@ namespace ExamsDataReport
             sdctVegMeasByLifeformXMap = new StringDictionary();
             arlVegMeasByLifeformHdrFlds.Add("LIFEFORM"); arlVegMeasByLifeformValFormat.Add("{0,-8}"); arlVegMeasByLifeformValJustify.Add("R"); sdctVegMeasByLifeformXMap.Add("LIFEFORM", "LIFEFORM_CODE");
             arlVegMeasByLifeformHdrFlds.Add("COVER"); arlVegMeasByLifeformValFormat.Add("{0,5}"); arlVegMeasByLifeformValJustify.Add("R"); sdctVegMeasByLifeformXMap.Add("COVER", "COVER_PERCENT");
+            arlVegMeasByLifeformHdrFlds.Add("HEIGHT"); arlVegMeasByLifeformValFormat.Add("{0,6}"); arlVegMeasByLifeformValJustify.Add("R"); sdctVegMeasByLifeformXMap.Add("HEIGHT", "HEIGHT");
 
             arlVegMeasBySpeciesLayerHdrFlds = new ArrayList();
             arlVegMeasBySpeciesLayerValFormat = new ArrayList();
@@ -281,13 +329,19 @@ namespace ExamsDataReport
             arlVegMeasBySpeciesLayerHdrFlds.Add("SPECIES"); arlVegMeasBySpeciesLayerValFormat.Add("{0,-8}"); arlVegMeasBySpeciesLayerValJustify.Add("R"); sdctVegMeasBySpeciesLayerXMap.Add("SPECIES", "SPECIES_SYMBOL");
             arlVegMeasBySpeciesLayerHdrFlds.Add("LAYER"); arlVegMeasBySpeciesLayerValFormat.Add("{0,-5}"); arlVegMeasBySpeciesLayerValJustify.Add("R"); sdctVegMeasBySpeciesLayerXMap.Add("LAYER", "LAYER");
             arlVegMeasBySpeciesLayerHdrFlds.Add("COVER"); arlVegMeasBySpeciesLayerValFormat.Add("{0,5}"); arlVegMeasBySpeciesLayerValJustify.Add("R"); sdctVegMeasBySpeciesLayerXMap.Add("COVER", "COVER_PERCENT");
+            arlVegMeasBySpeciesLayerHdrFlds.Add("HEIGHT"); arlVegMeasBySpeciesLayerValFormat.Add("{0,6}"); arlVegMeasBySpeciesLayerValJustify.Add("R"); sdctVegMeasBySpeciesLayerXMap.Add("HEIGHT", "HEIGHT");
+            arlVegMeasBySpeciesLayerHdrFlds.Add("LIVE/DEAD"); arlVegMeasBySpeciesLayerValFormat.Add("{0,-9}"); arlVegMeasBySpeciesLayerValJustify.Add("R"); sdctVegMeasBySpeciesLayerXMap.Add("LIVE/DEAD", "LIVE_DEAD");
 
             arlVegMeasBySpeciesHdrFlds = new ArrayList();
             arlVegMeasBySpeciesValFormat = new ArrayList();
             arlVegMeasBySpeciesValJustify = new ArrayList();
             sdctVegMeasBySpeciesXMap = new StringDictionary();
             arlVegMeasBySpeciesHdrFlds.Add("SPECIES"); arlVegMeasBySpeciesValFormat.Add("{0,-8}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("SPECIES", "SPECIES_SYMBOL");
+            arlVegMeasBySpeciesHdrFlds.Add("LIFEFORM"); arlVegMeasBySpeciesValFormat.Add("{0,-8}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("LIFEFORM", "LIFEFORM_CODE");
             arlVegMeasBySpeciesHdrFlds.Add("COVER"); arlVegMeasBySpeciesValFormat.Add("{0,5}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("COVER", "COVER_PERCENT");
+            arlVegMeasBySpeciesHdrFlds.Add("HEIGHT"); arlVegMeasBySpeciesValFormat.Add("{0,6}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("HEIGHT", "HEIGHT");
+            arlVegMeasBySpeciesHdrFlds.Add("MATURITY"); arlVegMeasBySpeciesValFormat.Add("{0,-8}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("MATURITY", "SHRUB_AGE_CLASS");
+            arlVegMeasBySpeciesHdrFlds.Add("SHRUB FORM"); arlVegMeasBySpeciesValFormat.Add("{0,-10}"); arlVegMeasBySpeciesValJustify.Add("R"); sdctVegMeasBySpeciesXMap.Add("SHRUB FORM", "SHRUB_FORM_CLASS");
 
             arlSfcMeasHdrFlds = new ArrayList();
             arlSfcMeasValFormat = new ArrayList();
@@ -296,7 +350,8 @@ namespace ExamsDataReport
             arlSfcMeasHdrFlds.Add("SURFACE"); arlSfcMeasValFormat.Add("{0,-7}"); arlSfcMeasValJustify.Add("R"); sdctSfcMeasXMap.Add("SURFACE", "SURFACE_COVER_CODE");
             arlSfcMeasHdrFlds.Add("COVER"); arlSfcMeasValFormat.Add("{0,5}"); arlSfcMeasValJustify.Add("R"); sdctSfcMeasXMap.Add("COVER", "COVER_PERCENT");
 
-            // Down woody: five-wide slots seven apart, as DataReportManager.DnwdyMeas lays out BROWNS rows.
+            // Down woody: five-wide slots seven apart, as DataReportManager.DnwdyMeas lays out BROWNS rows; the
+            // 1, 10 and 100 hour counts of those rows sit in PIECE_COUNT, so the generic rows show the twig columns there.
             arlDnwdyMeasHdrFlds = new ArrayList();
             arlDnwdyMeasValFormat = new ArrayList();
             arlDnwdyMeasValJustify = new ArrayList();
@@ -326,7 +381,6 @@ namespace ExamsDataReport
             arlPlotSampleDesignHdrFlds.Add("VEG COVER"); arlPlotSampleDesignValFormat.Add("{0,11}");
             arlPlotSampleDesignHdrFlds.Add("SURFACE COVER"); arlPlotSampleDesignValFormat.Add("{0,13}");
             arlPlotSampleDesignHdrFlds.Add("DOWN WOODY"); arlPlotSampleDesignValFormat.Add("{0,13}");
-
             // Fire: the observation columns hold the fields of the data file's fire records in the order
             // the importer lists them, so each header names the record field and maps to its column.
             arlFireInformationHdrFlds = new ArrayList();
