@@ -365,14 +365,16 @@ namespace RalteNex
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             float lineHeight = documentFont.GetHeight(e.Graphics);
-
-            RectangleF marginBounds = new RectangleF(0f, 0f, 0f, 0f);
             // Mono's printer graphics, the one with an empty clip, draws a hundredth of an inch as a
-            // point, so it is scaled down to the page.
-            if (e.Graphics.VisibleClipBounds.IsEmpty)
+            // point, so it is scaled back to the page.
+            bool monoPrinter = e.Graphics.VisibleClipBounds.IsEmpty;
+            if (monoPrinter)
             {
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform(0.72F, 0.72F);
             }
+
+            RectangleF marginBounds = new RectangleF(0f, 0f, 0f, 0f);
             // A negative clip origin, or the empty clip Mono gives, means the graphics already match
             // the page, so the margins are used as they are; otherwise they are shifted by half the
             // unprintable border.
@@ -414,15 +416,20 @@ namespace RalteNex
                 return;
             }
 
-            // print the current page
-            e.Graphics.DrawString(bodyText, documentFont, Brushes.Black, layoutRectangle, bodyFmt);
+            // print the current page: its lines only, since Mono fits fewer lines into the
+            // rectangle than it draws, and so it is given a taller one
+            int charFitted1 = GetBodyCharCount(bodyText, maxLines);
+            if (monoPrinter)
+            {
+                layoutRectangle.Height = layoutRectangle.Height * 2;
+            }
+            e.Graphics.DrawString(bodyText.Substring(0, charFitted1), documentFont, Brushes.Black, layoutRectangle, bodyFmt);
             e.Graphics.DrawString(headerText, documentFont, Brushes.Black, marginBounds, headerFmt);
             // pageNumber was never advanced while skipping, so a page range is numbered from 1.
             e.Graphics.DrawString(footerText + " " + pageNumber.ToString(), documentFont, Brushes.Black, marginBounds, footerFmt);
 
             // Increase the accumulated page count.  Also increase the printer controller
             // page count
-            int charFitted1 = GetBodyCharCount(bodyText, maxLines);
             // Removes exactly the lines just drawn, so the next page starts at the first line not
             // yet printed.
             bodyText = bodyText.Substring(charFitted1);
