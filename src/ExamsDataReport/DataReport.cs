@@ -404,7 +404,7 @@ namespace ExamsDataReport
                                         // and ends the scan. The text is cut from " code|" up to
                                         // the next "| ", so a segment " 100|Yes|Agent name|
                                         // 101|..." becomes " 100|Yes|Agent name".
-                                        for (int agentIndex = 1; agentIndex <= tempMax; agentIndex++)
+                                        for (int agentIndex = 1; agentIndex < tempMax; agentIndex++)
                                         {
                                             tempValue = arlDamageAgents[agentIndex].ToString();
                                             iDmgCode = tempValue.IndexOf(agentDamageCheck);
@@ -416,6 +416,7 @@ namespace ExamsDataReport
                                                 tempValue = tempValue.Substring(0, iDmgCode);
                                                 break;
                                             }
+                                            tempValue = string.Empty;
                                         }
                                     }
 
@@ -479,7 +480,7 @@ namespace ExamsDataReport
                                         tempMax = arlDamageSeverities.Count;
                                         if (tempMax != 0)
                                         {
-                                            for (int severityIndex = 1; severityIndex <= tempMax; severityIndex++)
+                                            for (int severityIndex = 1; severityIndex < tempMax; severityIndex++)
                                             {
                                                 iDmgCode = 0;
                                                 // Under SETTING DAMAGES the entry at index 12 is
@@ -516,6 +517,7 @@ namespace ExamsDataReport
                                                     tempValue = " " + tempValue;
                                                     break;
                                                 }
+                                                tempValue = string.Empty;
                                             }
                                         }
 
