@@ -114,14 +114,7 @@ namespace RalteNex.Tests
             {
                 form = Ui.NewMainForm();
                 Ui.Call(form, "btnOpenImportFile_Click", form, EventArgs.Empty);
-            }, dialog =>
-            {
-                if (!dialog.Text.StartsWith("Select PDR File")) return;
-                foreach (Control c in dialog.Controls)
-                    if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = copy;
-                foreach (Control c in dialog.Controls)
-                    if (c is Button b && b.Text.Replace("&", "") == "Open") b.PerformClick();
-            });
+            }, dialog => Ui.OpenFile(dialog, "Select PDR File", copy));
             var available = Ui.List(form, "lvwAvailableItems");
             Assert.Equal(3, available.Items.Count);
             Assert.Equal("0206040009003", available.Items[2].Text);

@@ -80,6 +80,16 @@ namespace RalteNex.Tests
 
         public static ListView List(Form form, string name) => (ListView)Get(form, name);
 
+        /// <summary>Picks path in the open file dialog of that title.</summary>
+        public static void OpenFile(Form dialog, string title, string path)
+        {
+            if (!dialog.Text.StartsWith(title)) return;
+            foreach (Control c in dialog.Controls)
+                if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = path;
+            foreach (Control c in dialog.Controls)
+                if (c is Button b && b.Text.Replace("&", "") == "Open") b.PerformClick();
+        }
+
         /// <summary>Clicks a button of the form through its Click handler.</summary>
         public static void Click(Form form, string button) => ((Button)Get(form, button)).PerformClick();
     }
