@@ -123,18 +123,8 @@ namespace RalteNex.Tests
         [Fact]
         public void ViewTraceLogOpensItInNotepad()
         {
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            File.WriteAllText(Path.Combine(dir, "Notepad.exe"), "#!/bin/sh\necho \"$1\" > \"$(dirname \"$0\")/opened\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/Notepad.exe").WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-            try
-            {
-                Ui.Run(() => Ui.Click(Ui.NewMainForm(), "btnViewTraceLog"));
-                for (int i = 0; i < 50 && !File.Exists(dir + "/opened"); i++) Thread.Sleep(100);
-            }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
-            Assert.Equal(@"C:\Exams\DbLoaderFiles\TraceLog.txt", File.ReadAllText(dir + "/opened").Trim());
+            var opened = Ui.Notepad(() => Ui.Run(() => Ui.Click(Ui.NewMainForm(), "btnViewTraceLog")));
+            Assert.Equal(@"C:\Exams\DbLoaderFiles\TraceLog.txt", opened);
         }
 
         [Fact]

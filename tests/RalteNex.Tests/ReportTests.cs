@@ -17,34 +17,24 @@ namespace RalteNex.Tests
         [Fact]
         public void DataReportShowsTheSelectedSettingsAndViewDataReportOpensItInNotepad()
         {
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            File.WriteAllText(Path.Combine(dir, "Notepad.exe"), "#!/bin/sh\nprintf '%s' \"$1\" > \"$(dirname \"$0\")/opened\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/Notepad.exe").WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
             string shown = null, title = null;
-            try
+            var opened = Ui.Notepad(() => Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    var form = Ui.NewMainForm();
-                    Ui.Click(form, "btnAdd");
-                    Ui.Click(form, "btnAdd");
-                    Ui.Click(form, "btnCreateDataReport");
-                    ((Control)Ui.Get(form, "pnlDebugControls")).Visible = true;
-                    Ui.Click(form, "btnViewDataReport");
-                }, dialog =>
-                {
-                    if (!(dialog is ReportView)) return;
-                    title = dialog.Text;
-                    shown = ((RichTextBox)Ui.Get(dialog, "richTextBox")).Text;
-                });
-                for (int i = 0; i < 50 && !File.Exists(dir + "/opened"); i++) Thread.Sleep(100);
-            }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
+                var form = Ui.NewMainForm();
+                Ui.Click(form, "btnAdd");
+                Ui.Click(form, "btnAdd");
+                Ui.Click(form, "btnCreateDataReport");
+                ((Control)Ui.Get(form, "pnlDebugControls")).Visible = true;
+                Ui.Click(form, "btnViewDataReport");
+            }, dialog =>
+            {
+                if (!(dialog is ReportView)) return;
+                title = dialog.Text;
+                shown = ((RichTextBox)Ui.Get(dialog, "richTextBox")).Text;
+            }));
             var report = Path.GetFullPath(@"c:\exams\dbloaderfiles\sample_drpt.txt");
             Assert.EndsWith(report, title);
-            Assert.Equal(report, File.ReadAllText(dir + "/opened").Trim());
+            Assert.Equal(report, opened);
             Assert.Contains("Data Report File: " + @"c:\exams\dbloaderfiles\sample_drpt.txt", shown);
             Assert.Contains("PDR Data File: " + Ui.Sample.ToLower(), shown);
             Assert.Contains("SETTING = 0105030001001 - 06/15/2026", shown);

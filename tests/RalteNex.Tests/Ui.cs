@@ -80,6 +80,24 @@ namespace RalteNex.Tests
 
         public static ListView List(Form form, string name) => (ListView)Get(form, name);
 
+        /// <summary>Runs body with a Notepad.exe first on PATH that records the name of the file it
+        /// is given, and returns that name.</summary>
+        public static string Notepad(Action body)
+        {
+            var dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            System.IO.File.WriteAllText(dir + "/Notepad.exe", "#!/bin/sh\nprintf '%s' \"$1\" > \"$(dirname \"$0\")/opened\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/Notepad.exe").WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                body();
+                for (int i = 0; i < 50 && !System.IO.File.Exists(dir + "/opened"); i++) Thread.Sleep(100);
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            return System.IO.File.ReadAllText(dir + "/opened");
+        }
+
         /// <summary>Picks path in the open file dialog of that title.</summary>
         public static void OpenFile(Form dialog, string title, string path)
         {
