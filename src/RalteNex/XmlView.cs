@@ -252,12 +252,12 @@ namespace RalteNex
             dataGrid = sender as DataGrid;
             
             // Only the down woody measurements table is handled; any other data member leaves the
-            // text box empty.
-            if (dataGrid.DataMember.Equals("JALVELIN_DOWN_WOODY_MEASUREMENTS") == true)
+            // text box empty. Mono names a table reached from the data set with a leading dot.
+            if (dataGrid.DataMember.TrimStart('.').Equals("JALVELIN_DOWN_WOODY_MEASUREMENTS") == true)
             {
                 dataSet = dataGrid.DataSource as DataSet;
 
-                dataTable = dataSet.Tables[dataGrid.DataMember];
+                dataTable = dataSet.Tables[dataGrid.DataMember.TrimStart('.')];
 
                 dataColumns = dataTable.Columns;
                 dataRows = dataTable.Rows;
