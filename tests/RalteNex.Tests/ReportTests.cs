@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ExamsDataReport;
@@ -144,6 +145,61 @@ namespace RalteNex.Tests
             Assert.DoesNotContain("\n1 = ", lines);
             Assert.DoesNotContain("\n3 = ", lines);
             Assert.Contains("1             5             ", lines);
+        }
+
+        [Fact]
+        public void PrintAndThePreviewsPrintButtonSendEveryLineOfTheReportToThePrinter()
+        {
+            var pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            var before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs) : new string[0];
+            string report = null;
+            bool keptAfterPrint = true;
+            Ui.Run(() =>
+            {
+                var form = Ui.NewMainForm();
+                Ui.Click(form, "btnAdd");
+                Ui.Click(form, "btnCreateDataReport");
+            }, dialog =>
+            {
+                if (dialog is ReportView)
+                {
+                    report = ((RichTextBox)Ui.Get(dialog, "richTextBox")).Text;
+                    Ui.Click(dialog, "btnPrintReport");
+                    keptAfterPrint = File.Exists((string)Ui.Get(dialog, "localDataReportFilePath"));
+                    Ui.Click(dialog, "btnPreviewReport");
+                }
+                else if (dialog is PrintPreviewDialog)
+                {
+                    var toolBar = dialog.Controls.OfType<ToolBar>().First();
+                    Ui.Call(toolBar, "OnButtonClick", new ToolBarButtonClickEventArgs(toolBar.Buttons.Cast<ToolBarButton>().First(b => 0.Equals(b.Tag))));
+                }
+                else if (dialog.Text == "Print")
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+            for (int i = 0; i < 600 && Read("lpstat", "-o") != ""; i++) Thread.Sleep(100);
+            var printed = Directory.GetFiles(pdfs).Except(before).OrderBy(File.GetLastWriteTime).ToArray();
+            Assert.False(keptAfterPrint);
+            Assert.Equal(2, printed.Length);
+            foreach (var pdf in printed)
+            {
+                // in order across the pages, with the header between them; spacing aside
+                var text = Regex.Replace(Read("pdftotext", "-layout " + pdf + " -"), @"\s", "");
+                int at = 0;
+                foreach (var line in report.Split('\n').Select(l => Regex.Replace(l, @"\s", "")).Where(l => l.Length > 0))
+                {
+                    at = text.IndexOf(line, at, StringComparison.Ordinal);
+                    Assert.True(at >= 0, pdf + " lacks " + line);
+                    at += line.Length;
+                }
+            }
+        }
+
+        static string Read(string command, string arguments)
+        {
+            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(command, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            var output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return output;
         }
     }
 }

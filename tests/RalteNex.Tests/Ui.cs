@@ -32,8 +32,15 @@ namespace RalteNex.Tests
                         if (!f.Modal || !f.Visible || f.Tag as string == "seen") continue;
                         f.Tag = "seen";
                         dialogs.Add(f.Text);
-                        try { onDialog?.Invoke(f); } catch (Exception ex) { error = error ?? ex; }
-                        f.Close();
+                        // answered from the message loop, not in this tick, so that the timer
+                        // also answers the dialogs that the answer opens; a dialog shown again,
+                        // as the print dialog is, is answered again
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { onDialog?.Invoke(f); } catch (Exception ex) { error = error ?? ex; }
+                            f.Close();
+                            f.Tag = null;
+                        }));
                     }
                 };
                 timer.Start();
