@@ -221,12 +221,12 @@ namespace RalteNex
 
                 //update the title
                 formTitle = this.Text;
+                headerText = formTitle;
                 this.Text = formTitle + " - " + localDataReportFilePath;
             }
             else
             {
                 formTitle = this.Text;
-                // The page header text is set only in this branch.
                 headerText = formTitle;
                 this.Text = formTitle + " - " + "ERROR";
                 richTextBox.Text = "ExamsDbLoader Data Report File, " + localDataReportFilePath + " does not exist!";

@@ -182,8 +182,10 @@ namespace RalteNex.Tests
             Assert.Equal(2, printed.Length);
             foreach (var pdf in printed)
             {
-                // in order across the pages, with the header between them; spacing aside
-                var text = Regex.Replace(Read("pdftotext", "-layout " + pdf + " -"), @"\s", "");
+                // every page begins with the header; the lines in order across the pages, spacing aside
+                var raw = Read("pdftotext", "-layout " + pdf + " -");
+                Assert.All(raw.TrimEnd('\f').Split('\f'), page => Assert.StartsWith("Exams Data Report", page.TrimStart()));
+                var text = Regex.Replace(raw, @"\s", "");
                 int at = 0;
                 foreach (var line in report.Split('\n').Select(l => Regex.Replace(l, @"\s", "")).Where(l => l.Length > 0))
                 {
