@@ -67,6 +67,7 @@ namespace ExamsDataReport
 
         private void ReleaseResources()
         {
+            if (swRptFile != null) { swRptFile.Dispose(); }
         }
 
         /// <summary>
@@ -404,13 +405,14 @@ namespace ExamsDataReport
                                         // and ends the scan. The text is cut from " code|" up to
                                         // the next "| ", so a segment " 100|Yes|Agent name|
                                         // 101|..." becomes " 100|Yes|Agent name".
-                                        for (int agentIndex = 1; agentIndex < tempMax; agentIndex++)
+                                        for (int agentIndex = 0; agentIndex < tempMax; agentIndex++)
                                         {
                                             tempValue = arlDamageAgents[agentIndex].ToString();
                                             iDmgCode = tempValue.IndexOf(agentDamageCheck);
                                             if (iDmgCode == 0)
                                             {
                                                 iDmgCode = tempValue.IndexOf(dmgAgent);
+                                                if (iDmgCode < 0) { tempValue = string.Empty; break; }
                                                 tempValue = tempValue.Substring(iDmgCode);
                                                 iDmgCode = tempValue.IndexOf("| ");
                                                 tempValue = tempValue.Substring(0, iDmgCode);
@@ -480,7 +482,7 @@ namespace ExamsDataReport
                                         tempMax = arlDamageSeverities.Count;
                                         if (tempMax != 0)
                                         {
-                                            for (int severityIndex = 1; severityIndex < tempMax; severityIndex++)
+                                            for (int severityIndex = 0; severityIndex < tempMax; severityIndex++)
                                             {
                                                 iDmgCode = 0;
                                                 // Under SETTING DAMAGES the entry at index 12 is
@@ -510,6 +512,7 @@ namespace ExamsDataReport
                                                     // 3|Yes|Light| 4|..." with agent "3" becomes " 3
                                                     // Light".
                                                     iDmgCode = tempValue.IndexOf(dmgAgent.ToString()) + 1;
+                                                    if (iDmgCode == 0) { tempValue = string.Empty; break; }
                                                     tempValue = tempValue.Substring(iDmgCode);
                                                     tempValue = tempValue.Replace("|Yes|", " ");
                                                     iDmgCode = tempValue.IndexOf("| ");
@@ -563,10 +566,9 @@ namespace ExamsDataReport
                                 tableValue = tableValue.ToString().Trim();
                                 if (tableField.ToString() == "DECAY_CLASS")
                                 {
-                                    // The flag is overwritten every row, so it reflects the last
-                                    // row that has a DECAY_CLASS field. A nonblank value outside 1
-                                    // to 5 sets the flag but adds no legend line.
-                                    printDecayClassLegend = (tableValue.ToString().Length) > 0;
+                                    // The flag is set by any row with a decay class. A nonblank
+                                    // value outside 1 to 5 sets the flag but adds no legend line.
+                                    printDecayClassLegend = printDecayClassLegend || (tableValue.ToString().Length) > 0;
                                     if (tableValue.ToString() == "1") { decayClassValueArray[0] = System.Convert.ToInt32(tableValue.ToString()); }
                                     if (tableValue.ToString() == "2") { decayClassValueArray[1] = System.Convert.ToInt32(tableValue.ToString()); }
                                     if (tableValue.ToString() == "3") { decayClassValueArray[2] = System.Convert.ToInt32(tableValue.ToString()); }
@@ -703,15 +705,14 @@ namespace ExamsDataReport
             string methodName = null;
             methodName = "LeftJustifyString";
 
-            paddingString = " ";
+            paddingString = string.Empty;
             charsToTrim = new char[1] {' '};
 
             try
             {
                 int strLength = str.Length;
                 str = str.TrimStart(charsToTrim);
-                // PadRight with a width below one leaves the single space unchanged. A string with
-                // no leading spaces therefore gains one extra trailing space, while one with three
+                // A string with no leading spaces gains no trailing space, while one with three
                 // leading spaces gains exactly three.
                 paddingString = paddingString.PadRight(strLength - str.Length, ' ');
                 str = str + paddingString;
@@ -766,8 +767,7 @@ namespace ExamsDataReport
         }
 
         /// <summary>
-        /// ReleaseResources has an empty body, so disposing does not close swRptFile.
-        /// CloseDataReportFile has to be called to flush and close the report.
+        /// Disposing closes swRptFile through ReleaseResources, as CloseDataReportFile does.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {

@@ -800,7 +800,7 @@ namespace ExamsDataReport
 
 					// The remarks and travel blocks reuse the same rows with their own field lists
 					// and column maps.
-					if (dbRows.Length > 1)
+					if (dbRows.Length > 0)
 					{
 						retVal = retVal | dataRpt.WriteDataLine(" ");
 						retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlWitnessTreesRemarksHdrFlds, dataRptMd.arlWitnessTreesRemarksValFormat);
@@ -1182,11 +1182,10 @@ namespace ExamsDataReport
 									decayClassVal = dbRows[j]["DECAY_CLASS"].ToString();
 									decayClassVal = decayClassVal.Trim();
 
-									// The flag is overwritten on every piece row, so it reflects
-									// only the most recent piece row. It is true when that row has
-									// any non-blank decay class, even one outside 1 to 5, which
-									// marks no slot in decayClassFound.
-									thereIsTranslationError = decayClassVal.Length > 0;
+									// The flag is set by any piece row with a non-blank decay
+									// class, even one outside 1 to 5, which marks no slot in
+									// decayClassFound.
+									thereIsTranslationError = thereIsTranslationError || decayClassVal.Length > 0;
 									if (thereIsTranslationError)
 									{
 										if (decayClassVal == "1")
@@ -1506,7 +1505,7 @@ namespace ExamsDataReport
 			retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlFirefuelsSct2HdrFlds, dataRptMd.arlFirefuelsSct2HdrFormat);
 			retVal = retVal | dataRpt.WriteDataValue(dataRptMd.arlFirefuelsSct2HdrFlds, dataRptMd.arlFirefuelsSct2ValFormat, dataRptMd.arlFirefuelsSct2ValJustify,
 				dataRptMd.sdctFirefuelsXMap, dbRows);
-			return 0;
+			return retVal;
 		}
 	}
 }

@@ -81,7 +81,9 @@ namespace RalteNex.Tests
 
         /// <summary>Writes one table through a DataReport with the sample's damage lookups and
         /// returns the lines written after the report header.</summary>
-        static string[] Write(string title, string[] columns, params string[][] rows)
+        static string[] Write(string title, string[] columns, params string[][] rows) => Write(Ui.Sample, title, columns, rows);
+
+        static string[] Write(string lookups, string title, string[] columns, params string[][] rows)
         {
             var table = new DataTable();
             var fields = new ArrayList();
@@ -98,7 +100,7 @@ namespace RalteNex.Tests
             }
             foreach (var row in rows) table.Rows.Add(row);
             var file = new DataFile();
-            file.OpenDataFile(Ui.Sample);
+            file.OpenDataFile(lookups);
             var report = new DataReport(new TextBox());
             report.set_DamageAgents(file.arlDamageAgents);
             report.set_DamageSeverities(file.arlDamageSeverities);
@@ -118,10 +120,17 @@ namespace RalteNex.Tests
                 new[] { "101", "11", "11000", "BO", "2" },
                 // no lookup entries for category 30: the raw codes are printed
                 new[] { "102", "30", "30001", "XX", "1" },
-                new[] { "103", "99", "99001", "TO", "40" });
+                new[] { "103", "99", "99001", "TO", "40" },
+                // codes missing from their category's entry: raw too
+                new[] { "104", "11", "11999", "BO", "7" });
             Assert.Equal("101           11 Bark Beetles  11000 Mountain pine beetle  BO Bole (other than top or base)   2 Successful attack", lines[0].TrimEnd());
             Assert.Equal("102           30 Fire       30001         XX            1", lines[1].TrimEnd());
             Assert.Equal("103           99 Physical Effects  99001         TO Top        40%", lines[2].TrimEnd());
+            Assert.Equal("104           11 Bark Beetles  11999         BO Bole (other than top or base)  7", lines[3].TrimEnd());
+            // lookups without their heading records: each list's first entry is found too
+            var noHeadings = Path.GetTempFileName() + ".pdr";
+            File.WriteAllText(noHeadings, Regex.Replace(File.ReadAllText(Ui.Sample), @"\nCategory.*", ""));
+            Assert.Equal(lines[0], Write(noHeadings, "SETTING DAMAGES", columns, new[] { "101", "11", "11000", "BO", "2" })[0]);
             Assert.Equal("101           11            11000         BO            2", Write("TREE DATA", columns, new[] { "101", "11", "11000", "BO", "2" })[0].TrimEnd());
         }
 
