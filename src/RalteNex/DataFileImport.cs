@@ -150,8 +150,8 @@ namespace RalteNex
 
 		/// <summary>
 		/// Every collaborator is built here, before any import call. dataFile is the one that
-		/// ImportData later disposes and sets to null, so the reader it holds lasts only until the
-		/// first ImportData call on this instance finishes.
+		/// each import disposes and replaces when it ends, so the records it holds last only until
+		/// that import finishes.
 		/// </summary>
 		public DataFileImport(TextBox parentEventDisplay)
 		{
@@ -271,7 +271,10 @@ namespace RalteNex
                 if ((filePath.IndexOf(".pdr") > 0) | (filePath.IndexOf(".cse") > 0) | (filePath.IndexOf(".im") > 0))
                 {
                     // Open the ExamsPC/PDR data file.
-                    Count = OpenDataFile(filePath);
+                    if (Count == 0)
+                    {
+                        Count = OpenDataFile(filePath);
+                    }
                     
                     // Initialize an ImportDatabaseMetadata object.
                     if (Count == 0)
@@ -340,13 +343,15 @@ namespace RalteNex
                         Count = Count | XmlFileData(filePath);
                     }
                 }
+                else
+                {
+                    // A path that matches none of the extensions imports nothing.
+                    Count = Count | 99;
+                }
 
                 // Process the Import Database tables.
                 if (Count == 0)
                 {
-                    // A non-null path that matches none of the extensions leaves Count at 0. The
-                    // export and validation below then still run on whatever the import dataset
-                    // holds at that point.
                     try
                     {
                         // Both export targets are fixed paths, so each run overwrites the previous
@@ -456,17 +461,18 @@ namespace RalteNex
                                     xlr.WriteLoadErrors(importDb.dtblFireObservation);
                                     Count = Count | 99;
                                 }
+                                xlr.Close();
                             }
                         }
                     }
                     catch (System.Exception exc)
                     {
-                        // An exception while exporting, validating or writing the report is traced
-                        // and shown in the output window. Count keeps the value it had before the
-                        // exception was raised.
+                        // An exception while exporting, validating or writing the report is traced,
+                        // shown in the output window and returns 99.
                         e = exc;
                         Trace.WriteLine(methodIdentity + ":" + e.Message, this.ToString());
                         outputWnd.AppendText(e.Message + "\r\n");
+                        Count = Count | 99;
                     }
                 }
             }
@@ -484,10 +490,9 @@ namespace RalteNex
             // Close the import log file.
             Count = Count | CloseImportDataLogFile();
 
-            // dataFile is disposed and set to null whatever the outcome. OpenDataFile and
-            // ImportFireData read through this field, so another import on this instance needs it
-            // set again first.
-            if (dataFile != null) { dataFile.Dispose(); dataFile = null; }
+            // dataFile is disposed whatever the outcome and replaced by a new reader, which the next
+            // import on this instance opens.
+            if (dataFile != null) { dataFile.Dispose(); dataFile = new DataFile(); }
             return Count;
         }
 
@@ -516,12 +521,14 @@ namespace RalteNex
             if (filePath != null)
             {
                 // This uses the same substring extension test as ImportData. An XML path or any
-                // other extension skips all loading, and the method returns only the log-closing
-                // status.
+                // other extension skips all loading and returns 99.
                 if ((filePath.IndexOf(".pdr") > 0) | (filePath.IndexOf(".cse") > 0) | (filePath.IndexOf(".im") > 0))
                 {
                     // Open the ExamsPC/PDR data file.
-                    Count = OpenDataFile(filePath);
+                    if (Count == 0)
+                    {
+                        Count = OpenDataFile(filePath);
+                    }
 
                     // Initialize an ImportDatabaseMetadata object.
                     if (Count == 0)
@@ -542,12 +549,11 @@ namespace RalteNex
                     }
                     
                     // Import fire forms data.
-                    if (processFireForms)
+                    if (Count == 0 && processFireForms)
                     {
-                    	// The two fire loaders are not guarded by Count, so they run even after an
-                    	// initialization step has returned non-zero. Each failure is ORed into
-                    	// Count and traced by name, and both loaders filter their records against
-                    	// uniqueFireIdList.
+                    	// The two fire loaders run only when every opening step returned 0. Each
+                    	// failure is ORed into Count and traced by name, and both loaders filter
+                    	// their records against uniqueFireIdList.
                     	rtn = FireInformation(uniqueFireIdList);
                     	if (rtn != 0) { Count = Count | rtn; Trace.WriteLine("FireInformation failed!"); }
 
@@ -557,11 +563,15 @@ namespace RalteNex
                     	if (rtn != 0) { Count = Count | rtn; Trace.WriteLine("FireObservation failed!"); }
                     }
                 }
+                else
+                {
+                    Count = Count | 99;
+                }
             }
             
-            // Unlike ImportData, this method does not dispose dataFile, so the reader stays open
-            // after a fire import.
+            // As in ImportData, dataFile is disposed and replaced when the fire import ends.
             Count = Count | CloseImportDataLogFile();
+            if (dataFile != null) { dataFile.Dispose(); dataFile = new DataFile(); }
             return Count;
         }
         
@@ -639,11 +649,12 @@ namespace RalteNex
 			}
 			catch (System.Exception exexc)
 			{
-                // A creation failure is only traced. rtn stays 0, so the import carries on, and
-                // swImportLogFile keeps whatever value it had before this call.
+                // A creation failure is traced and returns 99, which stops the import before
+                // anything writes to swImportLogFile.
                 exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 Trace.WriteLine("Log file: " + filePath + " - could not be created.", "File creation error..");
+                rtn = rtn | 99;
 			}
 
             return rtn;
@@ -698,14 +709,7 @@ namespace RalteNex
             
             if (filePath != null)
             {
-                // A path that does not exist on disk is replaced by a fixed default data file
-                // path. The import then proceeds from that file if it exists, and the log records
-                // the path that was actually opened.
-                if (!File.Exists(filePath))
-                {
-                    filePath = @"C:\Exams\StdExams\CseData.pdr";
-                }
-                
+                // A path that does not exist on disk is not a valid conversion file.
                 if (File.Exists(filePath))
                 {
                     // This line writes to swImportLogFile, so CreateImportDataLogFile must have
@@ -716,9 +720,8 @@ namespace RalteNex
                 else
                 {
                     Trace.WriteLine(filePath + " is not a valid conversion file!", this.ToString());
-                    // In ImportData this 99 stops every later step, because each step is guarded
-                    // by Count being 0. In ImportFireData it skips the initialization steps, but
-                    // the fire loaders still run.
+                    // In ImportData and ImportFireData this 99 stops every later step, because
+                    // each step is guarded by Count being 0.
                     rtn = rtn | 99;
                 }
             }
@@ -787,11 +790,11 @@ namespace RalteNex
                 {
                     // Each record is converted from space-separated to comma-separated text and
                     // then split. Index 13 is read, so a record needs at least 14 fields. A
-                    // shorter record throws out of this method, because nothing here catches the
-                    // exception.
+                    // shorter record returns 99.
                     csvString = dataFile.arlSettingData[count].ToString();
                     csvString = ConvertSsvToCsv(csvString);
                     alSubStrings = ExtractCsvSubStrings(csvString);
+                    if (alSubStrings.Count < 14) { rtn = rtn | 99; break; }
                     
                     // Build the unique id from the column fields.
                     sbUniqueIdString.Remove(0, sbUniqueIdString.Length);
@@ -1523,14 +1526,14 @@ namespace RalteNex
                 rtn = rtn | hold;
             }
 
-            hold = hold | ValidatePlotHistory();
+            hold = ValidatePlotHistory();
             if (hold != 0)
             {
                 Trace.WriteLine("ExamsPC/PDR Plot History Data has errors!");
                 rtn = rtn | hold;
             }
 
-            hold = hold | ValidateDownWoody();
+            hold = ValidateDownWoody();
             if (hold != 0)
             {
                 Trace.WriteLine("ExamsPC/PDR Down Woody Data has errors!");
@@ -1736,15 +1739,15 @@ namespace RalteNex
                     
                     // Lengths and end diameters at or below 0.001 are cleared rather than flagged.
                     // TryParse sets the out value to 0 when parsing fails, so '0.0', an empty cell
-                    // or text that is not a number all end up blank, while '2.5' is kept. The
-                    // provider is null, so the current culture's decimal separator applies.
-                    Double.TryParse(drv[pCount]["PIECE_LENGTH"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    // or text that is not a number all end up blank, while '2.5' is kept, whatever
+                    // the current culture's decimal separator.
+                    Double.TryParse(drv[pCount]["PIECE_LENGTH"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["PIECE_LENGTH"] = ""; }
                     
-                    Double.TryParse(drv[pCount]["DIAMETER_SMALL_END"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    Double.TryParse(drv[pCount]["DIAMETER_SMALL_END"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["DIAMETER_SMALL_END"] = ""; }
                     
-                    Double.TryParse(drv[pCount]["DIAMETER_LARGE_END"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    Double.TryParse(drv[pCount]["DIAMETER_LARGE_END"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["DIAMETER_LARGE_END"] = ""; }
                 }
                 
@@ -1771,13 +1774,13 @@ namespace RalteNex
                         rtn = rtn | 99;
                     }
                     
-                    Double.TryParse(drv[pCount]["PIECE_LENGTH"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    Double.TryParse(drv[pCount]["PIECE_LENGTH"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["PIECE_LENGTH"] = ""; }
                     
-                    Double.TryParse(drv[pCount]["DIAMETER_SMALL_END"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    Double.TryParse(drv[pCount]["DIAMETER_SMALL_END"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["DIAMETER_SMALL_END"] = ""; }
                     
-                    Double.TryParse(drv[pCount]["DIAMETER_LARGE_END"].ToString(), NumberStyles.Float, null, out convertedValue);
+                    Double.TryParse(drv[pCount]["DIAMETER_LARGE_END"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out convertedValue);
                     if (convertedValue <= 0.001) { drv[pCount]["DIAMETER_LARGE_END"] = ""; }
                 }
                 
@@ -2144,17 +2147,9 @@ namespace RalteNex
                     Date = point[3].ToString();
                     SubPop = point[4].ToString();
 
-                    // All three keys must pass FireListContains, which matches by substring. Each
-                    // key only needs to appear inside some entry of uniqueFireIdList.
-                    if (!FireListContains(PlotID, uniqueFireIdList))
-                    {
-                        continue;
-                    }
-                    if (!FireListContains(Unit, uniqueFireIdList))
-                    {
-                        continue;
-                    }
-                    if (!FireListContains(District, uniqueFireIdList))
+                    // The observation's key, its id, date, time and location joined by '_' as the
+                    // fire form builds it, must be an entry of uniqueFireIdList.
+                    if (!FireListContains(PlotID + "_" + Unit + "_" + District + "_" + Date, uniqueFireIdList))
                     {
                         continue;
                     }
@@ -2529,15 +2524,14 @@ namespace RalteNex
         private bool FireListContains(string ID, ArrayList uniqueFireIdList)
         {
             
-            // The result is true when ID occurs as a substring of any entry. With an entry
-            // 'AB123', the IDs 'AB123', '123' and 'B1' all match. An empty ID matches any list
-            // that has at least one entry. The scan continues through the whole list even after a
-            // match.
+            // The result is true when ID equals an entry. With an entry 'AB123', the ID 'AB123'
+            // matches while '123' and 'B1' do not. The scan continues through the whole list even
+            // after a match.
             bool rtn = false;
             for (int i = 0; i < uniqueFireIdList.Count; i++)
             {
                 string temp = uniqueFireIdList[i].ToString();
-                if (temp.Contains(ID))
+                if (temp.Equals(ID))
                 {
                     rtn = true;
                 }

@@ -601,7 +601,7 @@ namespace RalteNex {
 							} else {
 								strTemp = "1000Hr Fuels: Cannot match " +
 										" Dia = " + diameter.ToString("F1") + " to a Selection Criteria.";
-								tblSelDnwdyRows[0].SetColumnError("SELCRIT_CN", strTemp);
+								tblSelDnwdyRows[cnt].SetColumnError("SELCRIT_CN", strTemp);
 								status = VALIDATION;
 							}
 						}

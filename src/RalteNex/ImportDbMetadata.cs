@@ -418,7 +418,7 @@ namespace RalteNex
 			this.arlPlotDesignColumns.TrimToSize();
 			this.strPlotDesignColumnList=CreatePdrDbTableColumnList(arlPlotDesignColumns);
 			
-            // Setting design table: 23 columns, the shared prefix, UNUSED at index 13, then nine
+            // Setting design table: 24 columns, the shared prefix, UNUSED at index 13, then ten
             // design columns ending with REMARKS.
             this.arlSettingDesignColumns.Clear();
             this.arlSettingDesignColumns.Add("DR_IDX");
@@ -438,6 +438,7 @@ namespace RalteNex
             this.arlSettingDesignColumns.Add("SAMPLE_METHOD");
             this.arlSettingDesignColumns.Add("EXPANSION_FACTOR");
             this.arlSettingDesignColumns.Add("STARTING_AZIMUTH");
+            this.arlSettingDesignColumns.Add("CRITERIA_CONDITION");
             this.arlSettingDesignColumns.Add("SUBPOP_FILTER");
             this.arlSettingDesignColumns.Add("SUBPOP_VARIABLE");
             this.arlSettingDesignColumns.Add("SUBPOP_MIN_VALUE");
@@ -989,7 +990,7 @@ namespace RalteNex
             // The exported name and the column name share no words here: "PhotoID" maps to
             // AIRPH_CN, and "ResidueDescCode" below maps to FUEL_PHOTO_FK.
             this.sdctSettingDataXMap.Add("PhotoID","AIRPH_CN");
-            this.sdctSettingDataXMap.Add("PlotNumber","UNUSED");
+            this.sdctSettingDataXMap.Add("PlotNumber","PLOT_NUMBER");
             this.sdctSettingDataXMap.Add("PotentialVegCode","PV_CODE");
             this.sdctSettingDataXMap.Add("PotentialVegRefCode","PV_REF_CODE");
             this.sdctSettingDataXMap.Add("PrecisionProtocol","PRECISION_PROTOCOL");

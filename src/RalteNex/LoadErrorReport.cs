@@ -282,8 +282,9 @@ namespace RalteNex
 
 			try
 			{
-				// Any earlier report at the same path is removed, so each run starts a fresh file
-				// rather than appending.
+				// The report this instance had open is closed, and any earlier report at the same
+				// path is removed, so each run starts a fresh file rather than appending.
+				Close();
 				if (File.Exists(strReportFilePath))
 				{
 					File.Delete(strReportFilePath);

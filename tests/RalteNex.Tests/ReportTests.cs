@@ -61,9 +61,10 @@ namespace RalteNex.Tests
                 if (dialog.Text != "FireForm") return;
                 var available = Ui.List(dialog, "lvwAvailableItems");
                 available.SelectedIndices.Clear();
-                // F03's information row and its 14:00 observation
+                // F03's information row and its 14:00 observation, F04's 15:00 observation
                 available.Items[2].Selected = true;
                 available.Items[11].Selected = true;
+                available.Items[15].Selected = true;
                 Ui.Click(dialog, "btnAdd");
                 // what its Data Report button does before it opens ReportView
                 rc = (int)Ui.Call(dialog, "CreateDataReport");
@@ -75,6 +76,8 @@ namespace RalteNex.Tests
                 Assert.Contains("\n" + title + Environment.NewLine, shown);
             Assert.Contains("F03      Lone Pine             NAD83      15  N      Started by lightning", shown);
             Assert.Contains("F03      20260712   1400   Ridge Point 2", shown);
+            Assert.Contains("F04      20260713   1500   Ridge Point 3", shown);
+            Assert.DoesNotContain("20260712   1500", shown);
             Assert.DoesNotContain("1300   Ridge", shown);
             Assert.DoesNotContain("F01", shown);
         }
