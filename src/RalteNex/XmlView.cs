@@ -289,18 +289,22 @@ namespace RalteNex
                                 {
                                     selectionCriteriaRows = dataSet.Tables["JALVELIN_SELECTION_CRITERIA"].Select("CN = '" + selcritCn + @"'");
 
-                                    // Joins the first match's fields with ", " and ends with
-                                    // SUBPOP, then " - ", the minimum, " <=> " and the maximum.
-                                    dataItem = selectionCriteriaRows[0]["DR_UID"] + ", " +
-                                               selectionCriteriaRows[0]["DESIGN_CN"] + ", " +
-                                               selectionCriteriaRows[0]["DR_PFLAG"] + ", " +
-                                               selectionCriteriaRows[0]["CN"] + ", " +
-                                               selectionCriteriaRows[0]["SUBPOP_CODE_VALUE"] + ", " +
-                                               selectionCriteriaRows[0]["SUBPOP"] + " - " +
-                                               selectionCriteriaRows[0]["SUBPOP_MIN_VALUE"] + " <=> " +
-                                               selectionCriteriaRows[0]["SUBPOP_MAX_VALUE"];
+                                    // A value with no criteria row leaves the text box empty.
+                                    if (selectionCriteriaRows.Length > 0)
+                                    {
+                                        // Joins the first match's fields with ", " and ends with
+                                        // SUBPOP, then " - ", the minimum, " <=> " and the maximum.
+                                        dataItem = selectionCriteriaRows[0]["DR_UID"] + ", " +
+                                                   selectionCriteriaRows[0]["DESIGN_CN"] + ", " +
+                                                   selectionCriteriaRows[0]["DR_PFLAG"] + ", " +
+                                                   selectionCriteriaRows[0]["CN"] + ", " +
+                                                   selectionCriteriaRows[0]["SUBPOP_CODE_VALUE"] + ", " +
+                                                   selectionCriteriaRows[0]["SUBPOP"] + " - " +
+                                                   selectionCriteriaRows[0]["SUBPOP_MIN_VALUE"] + " <=> " +
+                                                   selectionCriteriaRows[0]["SUBPOP_MAX_VALUE"];
 
-                                    this.tbxSelcritData.Text = dataItem;
+                                        this.tbxSelcritData.Text = dataItem;
+                                    }
                                 }
                             }
                         }
