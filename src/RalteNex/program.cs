@@ -708,7 +708,9 @@ namespace RalteNex
 						else // Bad file
 						{
 							// A first line that fails the check causes the file to be deleted, so
-							// the next run falls back to the saved copy if one exists.
+							// the next run falls back to the saved copy if one exists. The reader
+							// is closed first, since an open file cannot be deleted.
+							iWebCredientialsStreamReader.Close();
 							File.Delete( path );
 						} // End else
 					}// End if
