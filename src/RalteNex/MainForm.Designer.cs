@@ -1487,6 +1487,10 @@ namespace RalteNex
 				Trace.WriteLine(method + ":" + pro.Message, this.ToString());
 				status = 999999;
 			}
+			finally
+			{
+				if (prc != null) prc.Dispose();
+			}
 
 			if (status != 0)
 			{

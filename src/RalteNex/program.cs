@@ -805,6 +805,10 @@ namespace RalteNex
 				// into this nonzero code so the caller sees them as no network.
 				tnspingReturnCode = 999999;
 			}// End catch
+			finally
+			{
+				if ( p != null ) { p.Dispose(); }
+			}// End finally
 
 			// Any nonzero code, whether from the process or from the catch, writes the
 			// not-accessible message to the output window and trace.
@@ -925,11 +929,11 @@ namespace RalteNex
 					// never reaches the content check.
 					if ( importFile.Length > 10000 )
 					{
-						// The extension match is case-sensitive, so a file ending in ".PDR" fails
-						// as an unknown type.
-						if ( importFile.Extension.Equals( ".pdr" ) ||
-							importFile.Extension.Equals( ".cse" ) ||
-							importFile.Extension.Equals( ".im" ) ) 
+						// The extension match ignores case, so a file ending in ".PDR" passes
+						// as a PDR file.
+						if ( importFile.Extension.Equals( ".pdr", StringComparison.OrdinalIgnoreCase ) ||
+							importFile.Extension.Equals( ".cse", StringComparison.OrdinalIgnoreCase ) ||
+							importFile.Extension.Equals( ".im", StringComparison.OrdinalIgnoreCase ) ) 
 						{
 							sr = new StreamReader( importDataPath );
 							try
@@ -958,7 +962,7 @@ namespace RalteNex
 								if ( sr != null ) { sr.Dispose(); }
 							}// End finally
 						}// End if
-						else if ( importFile.Extension.Equals( ".xml" ) )
+						else if ( importFile.Extension.Equals( ".xml", StringComparison.OrdinalIgnoreCase ) )
 						{
 							xr = new StreamReader( importDataPath );
 							try
@@ -1486,9 +1490,9 @@ namespace RalteNex
 		/// </summary>
 		private void ResetControls()
 		{
-			// Sets the report button's label to "Load Report", resets its colors and gives it
+			// Sets the report button's label to "Data Report", resets its colors and gives it
 			// focus.
-			btnDataReport.Text = "Load Report";
+			btnDataReport.Text = "Data Report";
 			btnDataReport.ForeColor = System.Drawing.Color.Black;
 
 			btnDataReport.BackColor = System.Drawing.SystemColors.Control;
@@ -1503,7 +1507,7 @@ namespace RalteNex
 		/// </summary>
 		private void DisableControls()
 		{
-			btnDataReport.Text = "Load Report";
+			btnDataReport.Text = "Data Report";
 			btnDataReport.ForeColor = System.Drawing.Color.Black;
 			btnDataReport.BackColor = System.Drawing.SystemColors.Control;
 			btnDataReport.Focus();
@@ -1519,7 +1523,7 @@ namespace RalteNex
 			try
 			{
 				btnDataReport.Focus();
-				btnDataReport.Text = "Load Report";
+				btnDataReport.Text = "Data Report";
 			
 			}// End try
 			catch ( Exception ex )
