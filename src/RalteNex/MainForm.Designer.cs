@@ -909,7 +909,8 @@ namespace RalteNex
 			ReportView rptView = null;
 
 			// Create data report
-			CreateDataReport();
+			applicationStatus = 0;
+			applicationStatus |= CreateDataReport();
 
 			// Display data report
 			if (File.Exists(dataReportPath) && applicationStatus != 99)

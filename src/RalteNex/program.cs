@@ -124,8 +124,8 @@ namespace RalteNex
 		private ArrayList arlUniqueFireIdList;
 
 		/// <summary>
-		/// Bit-ORed status: CreateDataReport adds its code without resetting it, while
-		/// btnLoadData_Click resets it to zero before a load.
+		/// Bit-ORed status: CreateDataReport adds its code to it, and btnDataReport_Click and
+		/// btnLoadData_Click reset it to zero before a report or a load.
 		/// </summary>
 		private int applicationStatus;
 
@@ -1474,8 +1474,8 @@ namespace RalteNex
 			// later checks that this same path exists.
 			rtnCode = drm.CreateFireReport( this.importDataPath, dataReportPath, arlUniqueFireIdList );	
 
-			// applicationStatus is not reset here, so a nonzero code from an earlier report or
-			// load stays in the status.
+			// applicationStatus is reset by btnDataReport_Click, so the status holds this report's
+			// code.
 			this.applicationStatus = this.applicationStatus | rtnCode;
 
 			// Enable the buttons on the Load Data form
@@ -1693,6 +1693,7 @@ namespace RalteNex
 			// applicationStatus is not exactly 0x63.
 			ReportView rptViewForm = null;
 
+			this.applicationStatus = 0x00;
 			CreateDataReport();
 
 			// The check is for equality with 0x63, so any other nonzero status still lets an
