@@ -170,7 +170,7 @@ namespace RalteNex
                 }
                 else
                 {
-                    MessageBox.Show(xsdFilespec + @" - does not exist.",
+                    MessageBox.Show((File.Exists(xsdFilespec) ? xmlFilespec : xsdFilespec) + @" - does not exist.",
                                     "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -208,7 +208,7 @@ namespace RalteNex
                 }
                 else
                 {
-                    MessageBox.Show(this, xsdFilespec + @" - does not exist.",
+                    MessageBox.Show(this, (File.Exists(xsdFilespec) ? xmlFilespec : xsdFilespec) + @" - does not exist.",
                                     "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -272,7 +272,9 @@ namespace RalteNex
 
                     if (dataColumn.ColumnName.Equals("SELCRIT_CN") == true)
                     {
-                        dataRow = dataRows[dataGrid.CurrentCell.RowNumber];
+                        // The grid's row number counts rows in the grid's order, which a
+                        // sort changes, so the row is taken from the grid's view.
+                        dataRow = ((DataRowView)((CurrencyManager)dataGrid.BindingContext[dataGrid.DataSource, dataGrid.DataMember]).List[dataGrid.CurrentCell.RowNumber]).Row;
 
                         if (dataRow.HasErrors == false)
                         {
