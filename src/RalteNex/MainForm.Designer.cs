@@ -909,7 +909,8 @@ namespace RalteNex
 			ReportView rptView = null;
 
 			// Create data report
-			CreateDataReport();
+			applicationStatus = 0;
+			applicationStatus |= CreateDataReport();
 
 			// Display data report
 			if (File.Exists(dataReportPath) && applicationStatus != 99)
@@ -1486,6 +1487,10 @@ namespace RalteNex
 				pro = e;
 				Trace.WriteLine(method + ":" + pro.Message, this.ToString());
 				status = 999999;
+			}
+			finally
+			{
+				if (prc != null) prc.Dispose();
 			}
 
 			if (status != 0)

@@ -170,7 +170,7 @@ namespace RalteNex
                 }
                 else
                 {
-                    MessageBox.Show(xsdFilespec + @" - does not exist.",
+                    MessageBox.Show((File.Exists(xsdFilespec) ? xmlFilespec : xsdFilespec) + @" - does not exist.",
                                     "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -208,7 +208,7 @@ namespace RalteNex
                 }
                 else
                 {
-                    MessageBox.Show(this, xsdFilespec + @" - does not exist.",
+                    MessageBox.Show(this, (File.Exists(xsdFilespec) ? xmlFilespec : xsdFilespec) + @" - does not exist.",
                                     "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -272,7 +272,9 @@ namespace RalteNex
 
                     if (dataColumn.ColumnName.Equals("SELCRIT_CN") == true)
                     {
-                        dataRow = dataRows[dataGrid.CurrentCell.RowNumber];
+                        // The grid's row number counts rows in the grid's order, which a
+                        // sort changes, so the row is taken from the grid's view.
+                        dataRow = ((DataRowView)((CurrencyManager)dataGrid.BindingContext[dataGrid.DataSource, dataGrid.DataMember]).List[dataGrid.CurrentCell.RowNumber]).Row;
 
                         if (dataRow.HasErrors == false)
                         {
@@ -289,18 +291,22 @@ namespace RalteNex
                                 {
                                     selectionCriteriaRows = dataSet.Tables["JALVELIN_SELECTION_CRITERIA"].Select("CN = '" + selcritCn + @"'");
 
-                                    // Joins the first match's fields with ", " and ends with
-                                    // SUBPOP, then " - ", the minimum, " <=> " and the maximum.
-                                    dataItem = selectionCriteriaRows[0]["DR_UID"] + ", " +
-                                               selectionCriteriaRows[0]["DESIGN_CN"] + ", " +
-                                               selectionCriteriaRows[0]["DR_PFLAG"] + ", " +
-                                               selectionCriteriaRows[0]["CN"] + ", " +
-                                               selectionCriteriaRows[0]["SUBPOP_CODE_VALUE"] + ", " +
-                                               selectionCriteriaRows[0]["SUBPOP"] + " - " +
-                                               selectionCriteriaRows[0]["SUBPOP_MIN_VALUE"] + " <=> " +
-                                               selectionCriteriaRows[0]["SUBPOP_MAX_VALUE"];
+                                    // A value with no criteria row leaves the text box empty.
+                                    if (selectionCriteriaRows.Length > 0)
+                                    {
+                                        // Joins the first match's fields with ", " and ends with
+                                        // SUBPOP, then " - ", the minimum, " <=> " and the maximum.
+                                        dataItem = selectionCriteriaRows[0]["DR_UID"] + ", " +
+                                                   selectionCriteriaRows[0]["DESIGN_CN"] + ", " +
+                                                   selectionCriteriaRows[0]["DR_PFLAG"] + ", " +
+                                                   selectionCriteriaRows[0]["CN"] + ", " +
+                                                   selectionCriteriaRows[0]["SUBPOP_CODE_VALUE"] + ", " +
+                                                   selectionCriteriaRows[0]["SUBPOP"] + " - " +
+                                                   selectionCriteriaRows[0]["SUBPOP_MIN_VALUE"] + " <=> " +
+                                                   selectionCriteriaRows[0]["SUBPOP_MAX_VALUE"];
 
-                                    this.tbxSelcritData.Text = dataItem;
+                                        this.tbxSelcritData.Text = dataItem;
+                                    }
                                 }
                             }
                         }

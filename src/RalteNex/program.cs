@@ -124,8 +124,8 @@ namespace RalteNex
 		private ArrayList arlUniqueFireIdList;
 
 		/// <summary>
-		/// Bit-ORed status: CreateDataReport adds its code without resetting it, while
-		/// btnLoadData_Click resets it to zero before a load.
+		/// Bit-ORed status: CreateDataReport adds its code to it, and btnDataReport_Click and
+		/// btnLoadData_Click reset it to zero before a report or a load.
 		/// </summary>
 		private int applicationStatus;
 
@@ -708,7 +708,9 @@ namespace RalteNex
 						else // Bad file
 						{
 							// A first line that fails the check causes the file to be deleted, so
-							// the next run falls back to the saved copy if one exists.
+							// the next run falls back to the saved copy if one exists. The reader
+							// is closed first, since an open file cannot be deleted.
+							iWebCredientialsStreamReader.Close();
 							File.Delete( path );
 						} // End else
 					}// End if
@@ -803,6 +805,10 @@ namespace RalteNex
 				// into this nonzero code so the caller sees them as no network.
 				tnspingReturnCode = 999999;
 			}// End catch
+			finally
+			{
+				if ( p != null ) { p.Dispose(); }
+			}// End finally
 
 			// Any nonzero code, whether from the process or from the catch, writes the
 			// not-accessible message to the output window and trace.
@@ -923,11 +929,11 @@ namespace RalteNex
 					// never reaches the content check.
 					if ( importFile.Length > 10000 )
 					{
-						// The extension match is case-sensitive, so a file ending in ".PDR" fails
-						// as an unknown type.
-						if ( importFile.Extension.Equals( ".pdr" ) ||
-							importFile.Extension.Equals( ".cse" ) ||
-							importFile.Extension.Equals( ".im" ) ) 
+						// The extension match ignores case, so a file ending in ".PDR" passes
+						// as a PDR file.
+						if ( importFile.Extension.Equals( ".pdr", StringComparison.OrdinalIgnoreCase ) ||
+							importFile.Extension.Equals( ".cse", StringComparison.OrdinalIgnoreCase ) ||
+							importFile.Extension.Equals( ".im", StringComparison.OrdinalIgnoreCase ) ) 
 						{
 							sr = new StreamReader( importDataPath );
 							try
@@ -956,7 +962,7 @@ namespace RalteNex
 								if ( sr != null ) { sr.Dispose(); }
 							}// End finally
 						}// End if
-						else if ( importFile.Extension.Equals( ".xml" ) )
+						else if ( importFile.Extension.Equals( ".xml", StringComparison.OrdinalIgnoreCase ) )
 						{
 							xr = new StreamReader( importDataPath );
 							try
@@ -1468,8 +1474,8 @@ namespace RalteNex
 			// later checks that this same path exists.
 			rtnCode = drm.CreateFireReport( this.importDataPath, dataReportPath, arlUniqueFireIdList );	
 
-			// applicationStatus is not reset here, so a nonzero code from an earlier report or
-			// load stays in the status.
+			// applicationStatus is reset by btnDataReport_Click, so the status holds this report's
+			// code.
 			this.applicationStatus = this.applicationStatus | rtnCode;
 
 			// Enable the buttons on the Load Data form
@@ -1484,9 +1490,9 @@ namespace RalteNex
 		/// </summary>
 		private void ResetControls()
 		{
-			// Sets the report button's label to "Load Report", resets its colors and gives it
+			// Sets the report button's label to "Data Report", resets its colors and gives it
 			// focus.
-			btnDataReport.Text = "Load Report";
+			btnDataReport.Text = "Data Report";
 			btnDataReport.ForeColor = System.Drawing.Color.Black;
 
 			btnDataReport.BackColor = System.Drawing.SystemColors.Control;
@@ -1501,7 +1507,7 @@ namespace RalteNex
 		/// </summary>
 		private void DisableControls()
 		{
-			btnDataReport.Text = "Load Report";
+			btnDataReport.Text = "Data Report";
 			btnDataReport.ForeColor = System.Drawing.Color.Black;
 			btnDataReport.BackColor = System.Drawing.SystemColors.Control;
 			btnDataReport.Focus();
@@ -1517,7 +1523,7 @@ namespace RalteNex
 			try
 			{
 				btnDataReport.Focus();
-				btnDataReport.Text = "Load Report";
+				btnDataReport.Text = "Data Report";
 			
 			}// End try
 			catch ( Exception ex )
@@ -1687,6 +1693,7 @@ namespace RalteNex
 			// applicationStatus is not exactly 0x63.
 			ReportView rptViewForm = null;
 
+			this.applicationStatus = 0x00;
 			CreateDataReport();
 
 			// The check is for equality with 0x63, so any other nonzero status still lets an
