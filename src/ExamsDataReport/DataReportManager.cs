@@ -800,18 +800,15 @@ namespace ExamsDataReport
 
 					// The remarks and travel blocks reuse the same rows with their own field lists
 					// and column maps.
-					if (dbRows.Length > 0)
-					{
-						retVal = retVal | dataRpt.WriteDataLine(" ");
-						retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlWitnessTreesRemarksHdrFlds, dataRptMd.arlWitnessTreesRemarksValFormat);
-						retVal = retVal | dataRpt.WriteDataValue(dataRptMd.arlWitnessTreesRemarksHdrFlds, dataRptMd.arlWitnessTreesRemarksValFormat, dataRptMd.arlWitnessTreesRemarksValJustify,
-							dataRptMd.sdctWitnessTreesRemarksXMap, dbRows);
+					retVal = retVal | dataRpt.WriteDataLine(" ");
+					retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlWitnessTreesRemarksHdrFlds, dataRptMd.arlWitnessTreesRemarksValFormat);
+					retVal = retVal | dataRpt.WriteDataValue(dataRptMd.arlWitnessTreesRemarksHdrFlds, dataRptMd.arlWitnessTreesRemarksValFormat, dataRptMd.arlWitnessTreesRemarksValJustify,
+						dataRptMd.sdctWitnessTreesRemarksXMap, dbRows);
 
-						retVal = retVal | dataRpt.WriteDataLine(" ");
-						retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlWitnessTreesTravelHdrFlds, dataRptMd.arlWitnessTreesTravelValFormat);
-						retVal = retVal | dataRpt.WriteDataValue(dataRptMd.arlWitnessTreesTravelHdrFlds, dataRptMd.arlWitnessTreesTravelValFormat, dataRptMd.arlWitnessTreesTravelValJustify,
-							dataRptMd.sdctWitnessTreesTravelXMap, dbRows);
-					}
+					retVal = retVal | dataRpt.WriteDataLine(" ");
+					retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlWitnessTreesTravelHdrFlds, dataRptMd.arlWitnessTreesTravelValFormat);
+					retVal = retVal | dataRpt.WriteDataValue(dataRptMd.arlWitnessTreesTravelHdrFlds, dataRptMd.arlWitnessTreesTravelValFormat, dataRptMd.arlWitnessTreesTravelValJustify,
+						dataRptMd.sdctWitnessTreesTravelXMap, dbRows);
 				}
 			}
 			catch (Exception thisException)

@@ -2524,19 +2524,9 @@ namespace RalteNex
         private bool FireListContains(string ID, ArrayList uniqueFireIdList)
         {
             
-            // The result is true when ID equals an entry. With an entry 'AB123', the ID 'AB123'
-            // matches while '123' and 'B1' do not. The scan continues through the whole list even
-            // after a match.
-            bool rtn = false;
-            for (int i = 0; i < uniqueFireIdList.Count; i++)
-            {
-                string temp = uniqueFireIdList[i].ToString();
-                if (temp.Equals(ID))
-                {
-                    rtn = true;
-                }
-            }
-            return rtn;
+            // The result is true when ID equals an entry, as in FireInformation's check: with an
+            // entry 'AB123', the ID 'AB123' matches while '123' and 'B1' do not.
+            return uniqueFireIdList.Contains(ID);
 
         }
         #endregion
