@@ -16,7 +16,6 @@ namespace ExamsDataReport
 	using System.Data;
 	using System.Data.OleDb;
 	using System.Diagnostics;
-	using System.Runtime.InteropServices;
 	using System.Text;
 	using System.Windows.Forms;
 
@@ -1420,7 +1419,7 @@ namespace ExamsDataReport
 		/// Disposal follows the standard pattern: the public Dispose passes true, and managed
 		/// cleanup belongs in ReleaseManagedResources.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

@@ -6,7 +6,6 @@
  */
 using System;
 using System.Data.SqlClient;
-using System.Runtime.InteropServices;
 
 
 using Microsoft.VisualC;
@@ -37,7 +36,7 @@ namespace RalteNex
         /// <summary>
         /// Holds the managed clean-up. Its body is empty, so disposing changes no state.
         /// </summary>
-        private void asp()
+        private void ReleaseManagedResources()
         {
 
         }
@@ -46,14 +45,14 @@ namespace RalteNex
         // or indirectly by a user's code. Managed and unmanaged resources
         // can be disposed.
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
             // From the public Dispose this flag is always true. When a caller passes false, the
             // clean-up is skipped entirely.
-            if (e)
+            if (disposing)
             {
                 // Dispose managed resources.
-                asp();
+                ReleaseManagedResources();
             }
         }
         #endregion

@@ -1,13 +1,12 @@
 /*
  * Keeps each survey table in its own public ArrayList, plus a pointer to a native object and a
  * disposed flag. Defining TRACE makes the Trace.WriteLine calls here compile in. Calling Dispose()
- * passes true to Dispose(bool), which then calls asr, and finally stops finalization for this
- * object.
+ * passes true to Dispose(bool), which then calls ReleaseResources, and finally stops finalization
+ * for this object.
  */
 #define TRACE
 using System;
 using System.Collections;
-using System.Runtime.InteropServices;	// need for marshalling
 using System.Diagnostics;
 
 namespace RalteNex
@@ -87,11 +86,10 @@ namespace RalteNex
 		}
 
 		/// <summary>
-		/// The MarshalAs U1 attribute marks the flag as a one-byte bool. Dispose() passes true, and
-		/// false does nothing.
+		/// Dispose() passes true, and false does nothing.
 		/// </summary>
-		protected virtual void Dispose ([MarshalAs (UnmanagedType.U1)] bool e) {
-			if (e) asr ();
+		protected virtual void Dispose (bool disposing) {
+			if (disposing) ReleaseResources ();
 		}
 
         public void Dispose() {

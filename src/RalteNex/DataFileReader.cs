@@ -83,7 +83,7 @@ namespace RalteNex
 		/// <summary>
 		/// Releases the records the reader holds.
 		/// </summary>
-		private unsafe void asr()
+		private unsafe void ReleaseResources()
 		{
 			foreach (FieldInfo field in GetType().GetFields())
 			{

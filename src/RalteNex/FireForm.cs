@@ -164,7 +164,7 @@ namespace RalteNex
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
-		protected override void Dispose( [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool disposing )
+		protected override void Dispose( bool disposing )
 		{
 			// The components container holds the two tooltips; base.Dispose sits in finally so the
 			// form is still torn down if that disposal throws.

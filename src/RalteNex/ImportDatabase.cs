@@ -619,9 +619,9 @@ namespace RalteNex
         /// Called with true from Dispose(), in which case it calls ReleaseManagedResources. With
         /// false, it does nothing.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool managed)
+        protected virtual void Dispose(bool disposing)
         {
-            if (managed)
+            if (disposing)
                 this.ReleaseManagedResources();
         }
 

@@ -1188,10 +1188,9 @@ namespace RalteNex
 		
 		/// <summary>
 		/// Standard dispose pattern core. When disposing is true, the call came from Dispose() and
-		/// managed cleanup runs; when false, nothing happens. The MarshalAs attribute only sets how
-		/// the flag is marshalled in interop calls and does not change managed behaviour.
+		/// managed cleanup runs; when false, nothing happens.
 		/// </summary>
-		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
         {
             // Managed cleanup is limited to explicit disposal. No finalizer is declared in this
             // class, so the false branch is reached only if a derived class calls it.
