@@ -74,29 +74,29 @@ namespace ExamsDataReport
         /// These setters only store their argument. CreateDataReportFile reads applicationVersion,
         /// so set it before opening the report.
         /// </summary>
-        public void set_ApplicationVersion (string ApplicationVersion)
+        public string ApplicationVersion
         {
-            applicationVersion = ApplicationVersion;
+            set { applicationVersion = value; }
         }
-        public void set_LoaderVersion (string LoaderVersion)
+        public string LoaderVersion
         {
-            loaderVersion = LoaderVersion;
+            set { loaderVersion = value; }
         }
-        public void set_CollectorVersion(string CollectorVersion)
+        public string CollectorVersion
         {
-            collectorVersion = CollectorVersion;
+            set { collectorVersion = value; }
         }
-        public void set_DataVersion(string DataVersion)
+        public string DataVersion
         {
-            dataVersion = DataVersion;
+            set { dataVersion = value; }
         }
-        public void set_DamageAgents(System.Collections.ArrayList DamageAgents)
+        public System.Collections.ArrayList DamageAgents
         {
-            arlDamageAgents = DamageAgents;
+            set { arlDamageAgents = value; }
         }
-        public void set_DamageSeverities(System.Collections.ArrayList DamageSeverities)
+        public System.Collections.ArrayList DamageSeverities
         {
-            arlDamageSeverities = DamageSeverities;
+            set { arlDamageSeverities = value; }
         }
 
         /// <summary>

@@ -93,11 +93,11 @@ namespace ExamsDataReport
 			currentImportDataPath = importDataPath;
 			currentDataReportPath = dataReportPath;
 
-			dataFileImport.set_ApplicationVersion(applicationVersion);
-			dataFileImport.set_LoaderVersion(loaderVersion);
-			dataFileImport.set_XsdVersion(xsdVersion);
-			dataFileImport.set_DbVersion(dbVersion);
-			dataFileImport.set_CollectorVersion(collectorVersion);
+			dataFileImport.ApplicationVersion = applicationVersion;
+			dataFileImport.LoaderVersion = loaderVersion;
+			dataFileImport.XsdVersion = xsdVersion;
+			dataFileImport.DbVersion = dbVersion;
+			dataFileImport.CollectorVersion = collectorVersion;
 			if (dataFileImport.ImportData(importDataPath, uniqueSettingIdList) != 0)
 			{
 				return 99;
@@ -107,13 +107,13 @@ namespace ExamsDataReport
 			// of its reader when ImportData ends.
 			dataFile = new RalteNex.DataFile();
 			dataFile.OpenDataFile(importDataPath);
-			dataRpt.set_DamageAgents(dataFile.arlDamageAgents);
-			dataRpt.set_DamageSeverities(dataFile.arlDamageSeverities);
+			dataRpt.DamageAgents = dataFile.arlDamageAgents;
+			dataRpt.DamageSeverities = dataFile.arlDamageSeverities;
 
-			dataRpt.set_ApplicationVersion(applicationVersion);
-			dataRpt.set_LoaderVersion(loaderVersion);
-			dataRpt.set_CollectorVersion(collectorVersion);
-			dataRpt.set_DataVersion(dataFileVersion);
+			dataRpt.ApplicationVersion = applicationVersion;
+			dataRpt.LoaderVersion = loaderVersion;
+			dataRpt.CollectorVersion = collectorVersion;
+			dataRpt.DataVersion = dataFileVersion;
 			retVal = dataRpt.CreateDataReportFile(importDataPath, dataReportPath);
 			if (retVal != 0)
 			{
@@ -168,7 +168,7 @@ namespace ExamsDataReport
 				return 99;
 			}
 
-			dataRpt.set_ApplicationVersion(applicationVersion);
+			dataRpt.ApplicationVersion = applicationVersion;
 			retVal = dataRpt.CreateDataReportFile(importDataPath, dataReportPath);
 			if (retVal != 0)
 			{
@@ -184,34 +184,34 @@ namespace ExamsDataReport
 		/// <summary>
 		/// Stores a version string; this setter and the five that follow only assign their field.
 		/// </summary>
-		public void set_ApplicationVersion(string ApplicationVersion)
+		public string ApplicationVersion
 		{
-			applicationVersion = ApplicationVersion;
+			set { applicationVersion = value; }
 		}
 
-		public void set_LoaderVersion(string LoaderVersion)
+		public string LoaderVersion
 		{
-			loaderVersion = LoaderVersion;
+			set { loaderVersion = value; }
 		}
 
-		public void set_DbVersion(string DbVersion)
+		public string DbVersion
 		{
-			dbVersion = DbVersion;
+			set { dbVersion = value; }
 		}
 
-		public void set_XsdVersion(string XsdVersion)
+		public string XsdVersion
 		{
-			xsdVersion = XsdVersion;
+			set { xsdVersion = value; }
 		}
 
-		public void set_CollectorVersion(string CollectorVersion)
+		public string CollectorVersion
 		{
-			collectorVersion = CollectorVersion;
+			set { collectorVersion = value; }
 		}
 
-		public void set_DataFileVersion(string DataFileVersion)
+		public string DataFileVersion
 		{
-			dataFileVersion = DataFileVersion;
+			set { dataFileVersion = value; }
 		}
 		#endregion
 

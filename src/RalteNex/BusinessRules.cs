@@ -126,9 +126,9 @@ namespace RalteNex {
         #region "BusinessRules Class Implementation"
 
         // Setter for the Loader Version
-        public void set_LoaderVersion(string LoaderVersion) {
+        public string LoaderVersion {
             // Stores the given text in loaderVersion.
-            this.loaderVersion = LoaderVersion;
+            set { this.loaderVersion = value; }
         }
 
         /// <summary>

@@ -199,29 +199,29 @@ namespace RalteNex
         /// report is given the same value, and SetVersion copies the other four into the version
         /// row.
         /// </summary>
-        public void set_ApplicationVersion(String ApplicationVersion)
+        public String ApplicationVersion
         {
-            applicationVersion = ApplicationVersion;
+            set { applicationVersion = value; }
         }
         
-        public void set_LoaderVersion(String LoaderVersion)
+        public String LoaderVersion
         {
-            loaderVersion = LoaderVersion;
+            set { loaderVersion = value; }
         }
         
-        public void set_XsdVersion(String XsdVersion)
+        public String XsdVersion
         {
-            xsdVersion = XsdVersion;
+            set { xsdVersion = value; }
         }
         
-        public void set_DbVersion(String DbVersion)
+        public String DbVersion
         {
-            dbVersion = DbVersion;
+            set { dbVersion = value; }
         }
         
-        public void set_CollectorVersion(String CollectorVersion)
+        public String CollectorVersion
         {
-            collectorVersion = CollectorVersion;
+            set { collectorVersion = value; }
         }
 
         /// <summary>
@@ -642,7 +642,7 @@ namespace RalteNex
 
                 swImportLogFile = File.CreateText(filePath);
                 DateTime woof = System.DateTime.Now;
-                // The header reads applicationVersion, so set_ApplicationVersion must be called
+                // The header reads applicationVersion, so ApplicationVersion must be set
                 // before the import starts or the version prints empty. The timestamp is formatted
                 // by string concatenation using the current culture.
                 swImportLogFile.WriteLine("ExamsDbLoader Version " + applicationVersion + " Import Data Log - Initialized: " + woof);

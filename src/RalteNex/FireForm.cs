@@ -1705,7 +1705,7 @@ namespace RalteNex
 				// The full path is handed to ReportView so that it does not depend on the current
 				// directory.
 				dataReportPath = Path.GetFullPath( dataReportPath );
-				rptViewForm.set_DataReportFilePath( dataReportPath );
+				rptViewForm.DataReportFilePath = dataReportPath;
 				rptViewForm.ShowDialog();
 			}// End if
 			else if ( this.applicationStatus != 0x63 )

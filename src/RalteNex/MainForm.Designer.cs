@@ -917,7 +917,7 @@ namespace RalteNex
 			{
 				rptView = new ReportView();
 				dataReportPath = Path.GetFullPath(dataReportPath);
-				rptView.set_DataReportFilePath(dataReportPath);
+				rptView.DataReportFilePath = dataReportPath;
 				importDataPath = Path.GetFullPath(importDataPath).ToLower();
 				rptView.ShowDialog();
 			}
@@ -1097,12 +1097,12 @@ namespace RalteNex
 				rptFileName = Path.GetFileName(importDataPath);
 				rptFileName = rptFileName.Substring(0, rptFileName.LastIndexOf(".")) +
 					"_drpt.txt";
-				drMgr.set_ApplicationVersion(applicationVersion);
-				drMgr.set_LoaderVersion(loaderVersion);
-				drMgr.set_DbVersion("Report Only");
-				drMgr.set_XsdVersion(xsdVersion);
-				drMgr.set_DataFileVersion(dataFileVersion);
-				drMgr.set_CollectorVersion(collectorVersion);
+				drMgr.ApplicationVersion = applicationVersion;
+				drMgr.LoaderVersion = loaderVersion;
+				drMgr.DbVersion = "Report Only";
+				drMgr.XsdVersion = xsdVersion;
+				drMgr.DataFileVersion = dataFileVersion;
+				drMgr.CollectorVersion = collectorVersion;
 				dataReportPath = dbLoaderFilesPath + rptFileName;
 				dataReportPath = dataReportPath.ToLower();
 				status = drMgr.CreateDataReport(importDataPath, dataReportPath, arlUniqueSettingIdList);
@@ -1283,11 +1283,11 @@ namespace RalteNex
 			{
 				GetUniqueSettingIdList();
 				dataFileImport = new DataFileImport(tbxOutputWindow);
-				dataFileImport.set_ApplicationVersion(applicationVersion);
-				dataFileImport.set_LoaderVersion(loaderVersion);
-				dataFileImport.set_XsdVersion(xsdVersion);
-				dataFileImport.set_DbVersion(dbVersion);
-				dataFileImport.set_CollectorVersion(collectorVersion);
+				dataFileImport.ApplicationVersion = applicationVersion;
+				dataFileImport.LoaderVersion = loaderVersion;
+				dataFileImport.XsdVersion = xsdVersion;
+				dataFileImport.DbVersion = dbVersion;
+				dataFileImport.CollectorVersion = collectorVersion;
 				status = dataFileImport.ImportData(importDataPath, arlUniqueSettingIdList);
 				if (status == 99)
 				{

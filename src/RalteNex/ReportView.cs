@@ -1,6 +1,6 @@
 /*
  * Shows a plain-text report file in a read-only rich text box and prints it with a header and page
- * numbers, deleting the file after printing. set_DataReportFilePath must be called before the form
+ * numbers, deleting the file after printing. DataReportFilePath must be set before the form
  * loads, because ReportView_Load reads that path. Both print buttons go through
  * SelectAndSetupPrinter first, which picks the text and page window and resets the counters.
  * printDocument_PrintPage then uses those shared fields page by page, cutting text off the front
@@ -107,9 +107,9 @@ namespace RalteNex
         }
 
         //set the report filepath member variable
-        public void set_DataReportFilePath(string dataReportFilePath)
+        public string DataReportFilePath
         {
-            this.localDataReportFilePath = dataReportFilePath;
+            set { this.localDataReportFilePath = value; }
         }
 
         #region Windows Form Designer generated code
@@ -213,7 +213,7 @@ namespace RalteNex
         {
             richTextBox.Clear();
             // File.Exists returns false for a null path, so a form shown without
-            // set_DataReportFilePath takes the error branch.
+            // DataReportFilePath takes the error branch.
             if (File.Exists(localDataReportFilePath))
             {
                 //import the data report file

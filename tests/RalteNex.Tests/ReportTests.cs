@@ -105,8 +105,8 @@ namespace RalteNex.Tests
             var file = new DataFile();
             file.OpenDataFile(lookups);
             var report = new DataReport(new TextBox());
-            report.set_DamageAgents(file.arlDamageAgents);
-            report.set_DamageSeverities(file.arlDamageSeverities);
+            report.DamageAgents = file.arlDamageAgents;
+            report.DamageSeverities = file.arlDamageSeverities;
             var path = Path.GetTempFileName();
             Assert.Equal(0, report.CreateDataReportFile(Ui.Sample, path));
             report.WriteDataTitle(title);
