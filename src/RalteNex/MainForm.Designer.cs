@@ -866,7 +866,7 @@ namespace RalteNex
 		//------------------------------------------------------------------
 		private void statusBar_DoubleClick(object sender, System.EventArgs e)
 		{
-			SetDebugMode();   // CTRL and SHIFT keys pressed during show form
+			SetDebugMode();   // CTRL and SHIFT held during the double-click toggle the debug panel
 		}
 		//------------------------------------------------------------------
 		private void radioButtonSelectImport_CheckedChanged(object sender, System.EventArgs e)
@@ -1140,7 +1140,6 @@ namespace RalteNex
 			StreamReader sReader = null;
 			StreamReader xReader = null;
 			string xReadLine = null;
-			Exception pro = null;
 			string strLine = null;
 
 			xReadLine = null;
@@ -1148,7 +1147,6 @@ namespace RalteNex
 			xReader = null;
 
 			strLine = null;
-			pro = null;
 			status = 0;
 
 			if (importDataPath.Length == 0)
@@ -1182,7 +1180,7 @@ namespace RalteNex
 								if (sReader.Peek() >= 0)
 								{
 									// read the first line
-									xReadLine = sReader.ReadLine().ToString();
+									xReadLine = sReader.ReadLine();
 									if (xReadLine.IndexOf("Exams") < 0)
 									{
 										msg = importDataPath +
@@ -1193,15 +1191,14 @@ namespace RalteNex
 
 								}
 							}
-							catch (Exception e)
+							catch (Exception ex)
 							{
-								pro = e;
-								Trace.WriteLine(pro.Message + this.ToString());
+								Trace.WriteLine(ex.Message + this.ToString());
 								status |= 99;
 							}
 							finally
 							{
-								if (sReader != null) ((IDisposable)sReader).Dispose();
+								if (sReader != null) sReader.Dispose();
 							}
 						}
 						else if (fInfo.Extension.Equals(".xml"))
@@ -1223,15 +1220,14 @@ namespace RalteNex
 
 								}
 							}
-							catch (Exception e)
+							catch (Exception ex)
 							{
-								pro = e;
-								Trace.WriteLine(pro.Message + this.ToString());
+								Trace.WriteLine(ex.Message + this.ToString());
 								status |= 99;
 							}
 							finally
 							{
-								if (xReader != null) ((IDisposable)xReader).Dispose();
+								if (xReader != null) xReader.Dispose();
 							}
 						}
 						else
@@ -1425,14 +1421,14 @@ namespace RalteNex
 		//------------------------------------------------------------------
 		private int SetDebugMode()
 		{
-			int testHeight;
-			int origHeight;
+			int formHeight;
+			int debugPanelHeight;
 			int status;
 
 			status = 0;
 
-			origHeight = pnlDebugControls.Height;
-			testHeight = this.Height;
+			debugPanelHeight = pnlDebugControls.Height;
+			formHeight = this.Height;
 
 			if (ModifierKeys == (Keys.Control|Keys.Shift))
 			{
@@ -1441,14 +1437,14 @@ namespace RalteNex
 					pnlMainControls.Enabled = true;
 					pnlDebugControls.Visible = false;
 					pnlDebugControls.Enabled = false;
-					this.Height = testHeight - origHeight;
+					this.Height = formHeight - debugPanelHeight;
 				}
 				else
 				{
 					pnlMainControls.Enabled = true;
 					pnlDebugControls.Visible = true;
 					pnlDebugControls.Enabled = true;
-					this.Height = testHeight + origHeight;
+					this.Height = formHeight + debugPanelHeight;
 				}
 			}
 			this.Invalidate(true);
@@ -1459,11 +1455,9 @@ namespace RalteNex
 		{
 			Process prc = null;
 			int status = 0;
-			Exception pro = null;
 			string method = null;
 
 			prc = null;
-			pro = null;
 			method = "CheckForNetworkAccess";
 			status = 0;
 
@@ -1482,10 +1476,9 @@ namespace RalteNex
 				}
 				status = prc.ExitCode;
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				pro = e;
-				Trace.WriteLine(method + ":" + pro.Message, this.ToString());
+				Trace.WriteLine(method + ":" + ex.Message, this.ToString());
 				status = 999999;
 			}
 			finally
@@ -1564,12 +1557,10 @@ namespace RalteNex
 		private void InitializeVariables()
 		{
 			FileVersionInfo fileVersionInfo;
-			string assemblyName = null;
 
 			// Get *.exe Version from application file
 			fileVersionInfo = null;
-			assemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetModules(false)[0].FullyQualifiedName;
-			applicationFullyQualifiedName = assemblyName;
+			applicationFullyQualifiedName = System.Reflection.Assembly.GetExecutingAssembly().GetModules(false)[0].FullyQualifiedName;
 			fileVersionInfo = FileVersionInfo.GetVersionInfo(applicationFullyQualifiedName);
 			applicationVersion = fileVersionInfo.FileVersion;
 			xsdVersion = applicationVersion;
@@ -1616,7 +1607,7 @@ namespace RalteNex
 			tbxOutputWindow.AppendText("Initialized " + dTime.ToString() + "\r\n" + "\r\n");
 			statusBarMainPanel.Width = this.Width - 2;
 
-			// Add Debug Panel Data
+			// Hide the debug panel
 			pnlDebugControls.Visible = false;
 			this.Height = this.Height - pnlDebugControls.Height + statusBar.Height;
 			statusBar.Text = "Ready";
@@ -1672,8 +1663,6 @@ namespace RalteNex
 		//------------------------------------------------------------------
 		private void EnableControls()
 		{
-			Exception pro = null;
-
 			try
 			{
 				btnViewLoadReport.Focus();
@@ -1690,10 +1679,9 @@ namespace RalteNex
 				}
 				pnlListBoxControls.Enabled = true;
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				pro = e;
-				Trace.WriteLine("MainForm::EnableControls - " + pro.Message.ToString());
+				Trace.WriteLine("MainForm::EnableControls - " + ex.Message);
 			}
 		}
 
@@ -1733,8 +1721,7 @@ namespace RalteNex
 			string strSetting = null;
 			int newCount = 0;
 			string item = null;
-			string fireName = null;
-			string fireDate = null;
+			string settingDate = null;
 			FireForm fireForm = null;
 
 			sb = null;
@@ -1742,8 +1729,7 @@ namespace RalteNex
 			dFile = null;
 
 			item = null;
-			fireName = null;
-			fireDate = null;
+			settingDate = null;
 
 			status = 0;
 			length = 0;
@@ -1799,12 +1785,12 @@ namespace RalteNex
 							//  build survey date
 							sb.Append(" - ");
 							sb.Append(arlStrings[11].ToString());
-							fireDate = arlStrings[11].ToString();
+							settingDate = arlStrings[11].ToString();
 
 							//  Add value to list box
 							lvwAvailableItems.Items.Add(item);
 							newCount = lvwAvailableItems.Items.Count - 1;
-							lvwAvailableItems.Items[newCount].SubItems.Add(fireDate);
+							lvwAvailableItems.Items[newCount].SubItems.Add(settingDate);
 							count = count + 1;
 						}
 						lvwAvailableItems.Focus();
@@ -1866,10 +1852,10 @@ namespace RalteNex
 			strings = null;
 			alStrings = null;
 
-			char[] chary = new char[1];
-			chary[0] = ',';
+			char[] separators = new char[1];
+			separators[0] = ',';
 
-			strings = csvString.Split(chary);
+			strings = csvString.Split(separators);
 			alStrings = new ArrayList();
 
 			count = 0;
@@ -1891,7 +1877,7 @@ namespace RalteNex
 			{
 				if (args[1].Length != 0)
 				{
-					importDataPath = args[1].ToString().ToLower();
+					importDataPath = args[1].ToLower();
 				}
 				else
 				{
@@ -1923,7 +1909,6 @@ namespace RalteNex
 		private int InitializeTraceLog()
 		{
 			int status = 0;
-			Exception pro = null;
 
 			status = 0;
 
@@ -1938,10 +1923,9 @@ namespace RalteNex
 					DateTime.Now.ToString("G", DateTimeFormatInfo.InvariantInfo));
 				Trace.WriteLine(" ");
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				pro = e;
-				MessageBox.Show(pro.Message);
+				MessageBox.Show(ex.Message);
 				status = 9;
 			}
 			return status;
@@ -1952,7 +1936,6 @@ namespace RalteNex
 		{
 			OpenFileDialog pdrFileDlg = null;
 			int status = 0;
-			Exception pro = null;
 
 			status = 0;
 
@@ -1999,11 +1982,10 @@ namespace RalteNex
 					importDataPath = defaultImportPdrDataPath;
 				}
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				pro = e;
-				MessageBox.Show(pro.Message);
-				Trace.WriteLine("ERROR: " + pro.Message, this.ToString());
+				MessageBox.Show(ex.Message);
+				Trace.WriteLine("ERROR: " + ex.Message, this.ToString());
 			}
 
 			return status;
@@ -2013,7 +1995,6 @@ namespace RalteNex
 		{
 			OpenFileDialog xmlFileDlg = null;
 			int status = 0;
-			Exception pro = null;
 
 			status = 0;
 
@@ -2058,11 +2039,10 @@ namespace RalteNex
 					importDataPath = defaultImportPdrDataPath;
 				}
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				pro = e;
-				MessageBox.Show(pro.Message);
-				Trace.WriteLine("ERROR: " + pro.Message, this.ToString());
+				MessageBox.Show(ex.Message);
+				Trace.WriteLine("ERROR: " + ex.Message, this.ToString());
 			}
 
 			return status;
@@ -2124,7 +2104,7 @@ namespace RalteNex
 				}
 				finally
 				{
-					if (sReader != null) ((IDisposable)sReader).Dispose();
+					if (sReader != null) sReader.Dispose();
 				}
 			}
 		}
@@ -2302,11 +2282,11 @@ namespace RalteNex
 		{
 			int selectedIndex, selectedCount;
 			string strItem = null;
-			string fireDate = null;
+			string settingDate = null;
 			int newIndex = 0;
 
 			strItem = null;
-			fireDate = null;
+			settingDate = null;
 
 			selectedIndex = 0;
 			newIndex = 0;
@@ -2317,20 +2297,20 @@ namespace RalteNex
 				if (selectedCount == 0)
 				{
 					strItem = lvwAvailableItems.Items[0].Text;
-					fireDate = lvwAvailableItems.Items[0].SubItems[1].Text;
+					settingDate = lvwAvailableItems.Items[0].SubItems[1].Text;
 					lvwSelectedItems.Items.Add(strItem);
 					newIndex = lvwSelectedItems.Items.Count - 1;
-					lvwSelectedItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwSelectedItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwAvailableItems.Items.RemoveAt(0);
 				}
 				else if (selectedCount == 1)
 				{
 					selectedIndex = lvwAvailableItems.SelectedIndices[0];
 					strItem = lvwAvailableItems.Items[selectedIndex].Text;
-					fireDate = lvwAvailableItems.Items[selectedIndex].SubItems[1].Text;
+					settingDate = lvwAvailableItems.Items[selectedIndex].SubItems[1].Text;
 					lvwSelectedItems.Items.Add(strItem);
 					newIndex = lvwSelectedItems.Items.Count - 1;
-					lvwSelectedItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwSelectedItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwAvailableItems.Items.RemoveAt(selectedIndex);
 				}
 				else if (selectedCount > 1)
@@ -2339,10 +2319,10 @@ namespace RalteNex
 					{
 						selectedIndex = lvwAvailableItems.SelectedIndices[0];
 						strItem = lvwAvailableItems.Items[selectedIndex].Text;
-						fireDate = lvwAvailableItems.Items[selectedIndex].SubItems[1].Text;
+						settingDate = lvwAvailableItems.Items[selectedIndex].SubItems[1].Text;
 						lvwSelectedItems.Items.Add(strItem);
 						newIndex = lvwSelectedItems.Items.Count - 1;
-						lvwSelectedItems.Items[newIndex].SubItems.Add(fireDate);
+						lvwSelectedItems.Items[newIndex].SubItems.Add(settingDate);
 						lvwAvailableItems.Items.RemoveAt(selectedIndex);
 					} while (lvwAvailableItems.SelectedIndices.Count > 0);
 				}
@@ -2353,10 +2333,10 @@ namespace RalteNex
 		{
 			int newIndex = 0;
 			string strItem = null;
-			string fireDate = null;
+			string settingDate = null;
 
 			strItem = null;
-			fireDate = null;
+			settingDate = null;
 			newIndex = 0;
 
 
@@ -2365,10 +2345,10 @@ namespace RalteNex
 				while (lvwAvailableItems.Items.Count > 0)
 				{
 					strItem = lvwAvailableItems.Items[0].Text;
-					fireDate = lvwAvailableItems.Items[0].SubItems[1].Text;
+					settingDate = lvwAvailableItems.Items[0].SubItems[1].Text;
 					lvwSelectedItems.Items.Add(strItem);
 					newIndex = lvwSelectedItems.Items.Count - 1;
-					lvwSelectedItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwSelectedItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwAvailableItems.Items.RemoveAt(0);
 				}
 			}
@@ -2378,11 +2358,11 @@ namespace RalteNex
 		{
 			int selectedIndex, selectedCount;
 			string strItem = null;
-			string fireDate = null;
+			string settingDate = null;
 			int newIndex = 0;
 
 			strItem = null;
-			fireDate = null;
+			settingDate = null;
 
 			selectedIndex = 0;
 			newIndex = 0;
@@ -2395,20 +2375,20 @@ namespace RalteNex
 				{
 					lvwSelectedItems.Items[0].Selected = true;
 					strItem = lvwSelectedItems.Items[0].Text;
-					fireDate = lvwSelectedItems.Items[0].SubItems[1].Text;
+					settingDate = lvwSelectedItems.Items[0].SubItems[1].Text;
 					lvwAvailableItems.Items.Add(strItem);
 					newIndex = lvwAvailableItems.Items.Count - 1;
-					lvwAvailableItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwAvailableItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwSelectedItems.Items.RemoveAt(0);
 				}
 				else if (selectedCount == 1)
 				{
 					selectedIndex = lvwSelectedItems.SelectedIndices[0];
 					strItem = lvwSelectedItems.Items[selectedIndex].Text;
-					fireDate = lvwSelectedItems.Items[selectedIndex].SubItems[1].Text;
+					settingDate = lvwSelectedItems.Items[selectedIndex].SubItems[1].Text;
 					lvwAvailableItems.Items.Add(strItem);
 					newIndex = lvwAvailableItems.Items.Count - 1;
-					lvwAvailableItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwAvailableItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwSelectedItems.Items.RemoveAt(selectedIndex);
 				}
 				else if (selectedCount > 1)
@@ -2417,10 +2397,10 @@ namespace RalteNex
 					{
 						selectedIndex = lvwSelectedItems.SelectedIndices[0];
 						strItem = lvwSelectedItems.Items[selectedIndex].Text;
-						fireDate = lvwSelectedItems.Items[selectedIndex].SubItems[1].Text;
+						settingDate = lvwSelectedItems.Items[selectedIndex].SubItems[1].Text;
 						lvwAvailableItems.Items.Add(strItem);
 						newIndex = lvwAvailableItems.Items.Count - 1;
-						lvwAvailableItems.Items[newIndex].SubItems.Add(fireDate);
+						lvwAvailableItems.Items[newIndex].SubItems.Add(settingDate);
 						lvwSelectedItems.Items.RemoveAt(selectedIndex);
 					} while (lvwSelectedItems.SelectedIndices.Count > 0);
 				}
@@ -2431,10 +2411,10 @@ namespace RalteNex
 		{
 			int newIndex = 0;
 			string strItem = null;
-			string fireDate = null;
+			string settingDate = null;
 
 			strItem = null;
-			fireDate = null;
+			settingDate = null;
 			newIndex = 0;
 
 
@@ -2443,10 +2423,10 @@ namespace RalteNex
 				while (lvwSelectedItems.Items.Count > 0)
 				{
 					strItem = lvwSelectedItems.Items[0].Text;
-					fireDate = lvwSelectedItems.Items[0].SubItems[1].Text;
+					settingDate = lvwSelectedItems.Items[0].SubItems[1].Text;
 					lvwAvailableItems.Items.Add(strItem);
 					newIndex = lvwAvailableItems.Items.Count - 1;
-					lvwAvailableItems.Items[newIndex].SubItems.Add(fireDate);
+					lvwAvailableItems.Items[newIndex].SubItems.Add(settingDate);
 					lvwSelectedItems.Items.RemoveAt(0);
 				}
 			}
