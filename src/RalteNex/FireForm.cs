@@ -171,7 +171,7 @@ namespace RalteNex
 			if ( disposing )
 			{
 				try { if( components != null ) { components.Dispose(); }// End if 
-				} // End if
+				} // End try
 				finally { base.Dispose( true ); } //Call base class's Dispose() override
 			}// End if
 			else
@@ -443,11 +443,6 @@ namespace RalteNex
 			ArrayList 	subStrings;	// return value
 			string[]	splitted;	// result from split
 
-			char[] delimiter = new char[ 1 ];
-			delimiter[ 0 ] = ',';
-
-			// Only this split is used; the delimiter array built just above takes no part in the
-			// result.
 			splitted = csvString.Split( new char[]{ ',' } );
 
 			subStrings = new ArrayList();
@@ -473,9 +468,7 @@ namespace RalteNex
 			// next step would change into commas.
 			strCsv = strSsv.Replace( " ", "," );
 
-			string strCsv2 = strCsv.Replace( "+", " " );
-			
-			return strCsv2;
+			return strCsv.Replace( "+", " " );
 		}
 
 		/// <summary>
@@ -525,14 +518,12 @@ namespace RalteNex
 			// list, so a reload always starts with nothing selected.
 			int 		i	= 0,
 						j = 0,
-						k = 0,
 						iMax = 0;
 			ArrayList 	arlExtractedSubstrings	= null;			
 			string 		strTemp					= null;
 
 			arlUniqueFireIdList = new ArrayList();
 
-			StringBuilder strDispay = new StringBuilder();
 			arlExtractedSubstrings = new ArrayList();
 		
 			// Both lists are cleared because the method can rebuild the form from a new DataFile,
@@ -585,7 +576,7 @@ namespace RalteNex
 
 				arlExtractedSubstrings = ExtractCsvSubStrings( strTemp );
 		
-				// If creating from fmfire.raw data
+				// If creating from fmobs.raw data
 				lvwAvailableItems.Items.Add( arlExtractedSubstrings[ 0 ].ToString() );
 				j = lvwAvailableItems.Items.Count - 1;
 				#region set the sub items
@@ -651,7 +642,7 @@ namespace RalteNex
 				btnAddAll.Enabled = true;
 			}// End if
 
-		}// End UiControlsPanel_Update();
+		}// End UpdateUiControls()
 
 		/// <summary>
 		/// Opens existing and/or prepares for creation of a db connection file.
@@ -661,32 +652,32 @@ namespace RalteNex
 			// Sets dbConnectionString from the first line of a fixed connection file when that
 			// line has the expected shape; otherwise the default value assigned here is kept.
 			// GetTnsName depends on this and must run after it.
-			string path	= null;
-			string path2 = null;
+			string dbCnnPath	= null;
+			string saveCopyDbCnnPath = null;
 			string tempDbCnnString = null;
 			StreamReader	iWebCredientialsStreamReader = null;
 			bool			validDbLoaderCredFile		 = false;
 			
 			// Potential path to permanent DbLoaderFiles connection file
-			path = "C:\\exams\\DbLoaderFiles\\DbCnnString.txt";
-			path2 = "C:\\exams\\DbLoaderFiles\\SaveCopyDbCnnString.txt";
+			dbCnnPath = "C:\\exams\\DbLoaderFiles\\DbCnnString.txt";
+			saveCopyDbCnnPath = "C:\\exams\\DbLoaderFiles\\SaveCopyDbCnnString.txt";
 			
 			dbConnectionString = "Data Source=@tnsname;User Id=@username;Password=@password";
 			tempDbCnnString	   = string.Empty;
 
 			// This is a new release - if the dbconnect file does not exist ... create it manually
-			if ( !File.Exists( path ) && File.Exists( path2 ) )
+			if ( !File.Exists( dbCnnPath ) && File.Exists( saveCopyDbCnnPath ) )
 			{
 				// When only the saved copy exists it is copied into place first, so the read below
 				// can use it.
-				File.Copy( path2, path );
+				File.Copy( saveCopyDbCnnPath, dbCnnPath );
 			}
 
 			// See if this is the first run of this version
-			if ( File.Exists( path ) )
+			if ( File.Exists( dbCnnPath ) )
 			{
 				// Only the first line is read; later lines in the file have no effect.
-				iWebCredientialsStreamReader = new StreamReader( path );
+				iWebCredientialsStreamReader = new StreamReader( dbCnnPath );
 				try
 				{
 					// Peek returns -1 on an empty file, so an empty file is left in place and the
@@ -711,7 +702,7 @@ namespace RalteNex
 							// the next run falls back to the saved copy if one exists. The reader
 							// is closed first, since an open file cannot be deleted.
 							iWebCredientialsStreamReader.Close();
-							File.Delete( path );
+							File.Delete( dbCnnPath );
 						} // End else
 					}// End if
 				}// End try
@@ -725,8 +716,8 @@ namespace RalteNex
 		}// End GetIwebConnection() method
 
 		/// <summary>
-		/// Retrieves tnsname from the userid@host string.  This value may be used later for
-		/// a database connection.
+		/// Extracts the tnsname (the Data Source value) from dbConnectionString.  This value may be
+		/// used later for a database connection.
 		/// </summary>
 		private void GetTnsName()
 		{
@@ -751,7 +742,7 @@ namespace RalteNex
 			tempTnsName = tempTnsName.Substring( index, index2 );
 
 
-			// Set the return value
+			// Set tnsnameDbCnn
 			tnsnameDbCnn = tempTnsName;
 			
 		}// End GetTnsName() method
@@ -767,7 +758,6 @@ namespace RalteNex
 			// means the name answered; any failure to start or wait gives 999999.
 			Process		p						= null;
 			int 		tnspingReturnCode		= 0;
-			Exception	newError				= null;
 			String		callingMethodName		= "CheckForNetworkAccess";
 
 			tnspingReturnCode = 0x00;
@@ -799,8 +789,7 @@ namespace RalteNex
 			}// End try
 			catch ( Exception ex )
 			{
-				newError = ex;
-				Trace.WriteLine( callingMethodName + ":" + newError.Message, this.ToString() );
+				Trace.WriteLine( callingMethodName + ":" + ex.Message, this.ToString() );
 				// Start failures, such as the executable not being found on the path, are folded
 				// into this nonzero code so the caller sees them as no network.
 				tnspingReturnCode = 999999;
@@ -832,10 +821,9 @@ namespace RalteNex
 			// match, or 0 when one matches; an exception is shown in a message box and still
 			// returns 0.
 			int 				returnValue		= 0;
-			Exception			newError		= null;
-			string 				message, msg2;
+			string 				message, roleMessage;
 			ApplicationUtility 	au				= null;
-			msg2								= null;
+			roleMessage							= null;
 			message								= null;
 			
 			try
@@ -862,18 +850,17 @@ namespace RalteNex
 				}// End if
 				else
 				{
-					msg2 = "Your FSVeg Role: " + userRolePrivs.ToLower() + "\r\n";
-					outputWnd.AppendText( msg2 );
-					Trace.WriteLine( msg2 );
+					roleMessage = "Your FSVeg Role: " + userRolePrivs.ToLower() + "\r\n";
+					outputWnd.AppendText( roleMessage );
+					Trace.WriteLine( roleMessage );
 
 				}// End else
 			
 			}// End try
 			catch ( Exception ex )
 			{
-				newError = ex;
-				MessageBox.Show( newError.Message );
-				Trace.WriteLine( "ERROR: " + newError.Message, this.ToString() );
+				MessageBox.Show( ex.Message );
+				Trace.WriteLine( "ERROR: " + ex.Message, this.ToString() );
 			}// End catch
 
 			return returnValue;
@@ -894,7 +881,6 @@ namespace RalteNex
 			FileInfo			importFile			= null;
 			StreamReader		sr					= null;
 			StreamReader		xr					= null;
-			Exception			newError			= null;
 			String				fileReadLine		= null;
 
 			// first see if there is a string in the constructor
@@ -953,8 +939,7 @@ namespace RalteNex
 							}// End try
 							catch ( Exception ex )
 							{
-								newError = ex;
-								Trace.WriteLine( newError.Message + this.ToString() );
+								Trace.WriteLine( ex.Message + this.ToString() );
 								returnValue = returnValue | 0x63;
 							}// End catch
 							finally
@@ -983,8 +968,7 @@ namespace RalteNex
 							}// End try
 							catch ( Exception ex )
 							{
-								newError = ex;
-								Trace.WriteLine( newError.Message + this.ToString() );
+								Trace.WriteLine( ex.Message + this.ToString() );
 								returnValue = returnValue | 0x63;
 							}// End catch
 							finally
@@ -1458,10 +1442,10 @@ namespace RalteNex
 			// The return code
 			rtnCode = 0x00;
 
-			// Disable the buttons on the Load Data form
+			// Reset the report button's label and colors and give it focus
 			DisableControls();
 
-			// Calling this resets the arlUniqueFIreIdList with the data that is selected
+			// Calling this resets the arlUniqueFireIdList with the data that is selected
 			GetUniqueFireIdList();
 
 			// Create the DataReportManager
@@ -1478,7 +1462,7 @@ namespace RalteNex
 			// code.
 			this.applicationStatus = this.applicationStatus | rtnCode;
 
-			// Enable the buttons on the Load Data form
+			// Give the report button focus and set its label
 			EnableControls();
 
 			return rtnCode;
@@ -1519,7 +1503,6 @@ namespace RalteNex
 		{
 			// Gives the report button focus and sets its label; any exception is traced and not
 			// rethrown, so a caller's flow continues.
-			Exception newError = null;
 			try
 			{
 				btnDataReport.Focus();
@@ -1528,8 +1511,7 @@ namespace RalteNex
 			}// End try
 			catch ( Exception ex )
 			{
-				newError = ex;
-				Trace.WriteLine( "FireForm::EnableControls - " + newError.Message.ToString() );
+				Trace.WriteLine( "FireForm::EnableControls - " + ex.Message );
 			}// End catch
 
 		}// End EnableControls()
