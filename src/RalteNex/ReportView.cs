@@ -268,7 +268,7 @@ namespace RalteNex
         private void btnPreviewReport_Click(object sender, EventArgs e)
         {
             // print preview the report file
-            Exception exception1;
+            Exception exception;
             // Turns on the reload step at the end of printDocument_PrintPage, because building the
             // preview uses up bodyText.
             printPreview = true;
@@ -299,8 +299,8 @@ namespace RalteNex
                 }
                 catch (Exception caughtException)
                 {
-                    exception1 = caughtException;
-                    MessageBox.Show(exception1.Message);
+                    exception = caughtException;
+                    MessageBox.Show(exception.Message);
                 }
             }
             // Clearing the flag stops a later plain print from reloading the text after its last
@@ -418,25 +418,24 @@ namespace RalteNex
 
             // print the current page: its lines only, since Mono fits fewer lines into the
             // rectangle than it draws, and so it is given a taller one
-            int charFitted1 = GetBodyCharCount(bodyText, maxLines);
+            int pageCharCount = GetBodyCharCount(bodyText, maxLines);
             if (monoPrinter)
             {
                 layoutRectangle.Height = layoutRectangle.Height * 2;
             }
-            e.Graphics.DrawString(bodyText.Substring(0, charFitted1), documentFont, Brushes.Black, layoutRectangle, bodyFmt);
+            e.Graphics.DrawString(bodyText.Substring(0, pageCharCount), documentFont, Brushes.Black, layoutRectangle, bodyFmt);
             e.Graphics.DrawString(headerText, documentFont, Brushes.Black, marginBounds, headerFmt);
             // pageNumber was never advanced while skipping, so a page range is numbered from 1.
             e.Graphics.DrawString(footerText + " " + pageNumber.ToString(), documentFont, Brushes.Black, marginBounds, footerFmt);
 
-            // Increase the accumulated page count.  Also increase the printer controller
-            // page count
+            // Increase the accumulated page count and the printed page number.
             // Removes exactly the lines just drawn, so the next page starts at the first line not
             // yet printed.
-            bodyText = bodyText.Substring(charFitted1);
+            bodyText = bodyText.Substring(pageCharCount);
             pageCounter++;
             pageNumber++;
 
-            // Increase the print document page count.
+            // More pages follow while text remains and the page range is not used up.
             if (bodyText.Length > 0 && pageCounter < startPage + pageCount)
             {
                 e.HasMorePages = true;

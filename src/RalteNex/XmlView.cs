@@ -45,7 +45,7 @@ namespace RalteNex
             // The flag becomes true only after both initialisation steps return, so the finally
             // block disposes the form only when one of them threw, before that exception
             // propagates.
-            bool errorOccurred = false;
+            bool initialized = false;
 
             try
             {
@@ -53,11 +53,11 @@ namespace RalteNex
 
                 this.InitializeDataSets();
 
-                errorOccurred = true;
+                initialized = true;
             }
             finally
             {
-                if (errorOccurred == false)
+                if (initialized == false)
                 {
                     this.Dispose(true);
                 }
@@ -152,9 +152,6 @@ namespace RalteNex
 
                 xsdFilespec = @"C:\Exams\DbLoaderFiles\PdrCseData.xsd";
                 xmlFilespec = @"C:\Exams\DbLoaderFiles\PdrCseData.xml";
-
-                File.Exists(xsdFilespec);
-                File.Exists(xmlFilespec);
 
                 if ((File.Exists(xsdFilespec) == true) &&
                     (File.Exists(xmlFilespec) == true))
