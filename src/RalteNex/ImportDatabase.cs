@@ -558,8 +558,7 @@ namespace RalteNex
 
 
             // Always 0: this method reports failures only by throwing.
-            int nRval = 0;
-            return nRval;
+            return 0;
         }	// InitializeDataAdapterCommands()
 
 
@@ -609,10 +608,8 @@ namespace RalteNex
                 strBldrHolder.Append(",?");
             }
 
-            string strRval = strBldrHolder.ToString();
-            
-            return strRval;
-        }	// createPdrValuePlaceHolderList()
+            return strBldrHolder.ToString();
+        }	// CreatePdrValuePlaceHolderList()
 
 
         /// <summary>

@@ -162,8 +162,8 @@ namespace RalteNex
             // other's data, so this order is not needed for correctness, but both must finish
             // before callers use the fields.
             intErrorCode = this.InitializePdrDbTableColumns();
-            // The bitwise OR keeps any nonzero bit from either step. Both steps return zero in the
-            // shown code, so the result is zero whenever no exception occurs. Exceptions, such as
+            // The bitwise OR keeps any nonzero bit from either step. Both steps always return
+            // zero, so the result is zero whenever no exception occurs. Exceptions, such as
             // a duplicate key in a map, are not turned into codes; they propagate to the caller.
             intErrorCode = intErrorCode | this.InitializePdrDbTableXMaps();
 
@@ -352,8 +352,8 @@ namespace RalteNex
             this.arlFireObservationColumns.Add("HAINES_INDEX");
             this.arlFireObservationColumns.Add("DAYS_SINCE_RAIN");
             this.arlFireObservationColumns.Add("PRIMARY_FIRE_CARRIER");
-            // The fuel moisture columns run as a group from index 50 to 61, with FUEL_MODEL placed
-            // in the middle of the group at index 55.
+            // The fuel moisture columns run as a group from index 51 to 63, with FUEL_MODEL placed
+            // within the group at index 56.
             this.arlFireObservationColumns.Add("FUEL_MOISTURE_1");
             this.arlFireObservationColumns.Add("FUEL_MOISTURE_10");
             this.arlFireObservationColumns.Add("FUEL_MOISTURE_100");
@@ -582,8 +582,7 @@ namespace RalteNex
             this.arlTreeDamageColumns.TrimToSize();
             this.strTreeDamageColumnList=CreatePdrDbTableColumnList(arlTreeDamageColumns);
 
-            // This block omits the "this." qualifier but touches the same instance field. The
-            // effect is identical to the other blocks.
+            // Tree measurement table:
             arlTreeMeasColumns.Clear();
             arlTreeMeasColumns.Add("DR_IDX");
             arlTreeMeasColumns.Add("DR_RNO");
