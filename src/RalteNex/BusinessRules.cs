@@ -168,8 +168,8 @@ namespace RalteNex {
             int setTrue = 1;
             int setFalse = 0;
 
-            string layer = null;
-            string species = null;
+            string speciesSymbol = null;
+            string lifeformCode = null;
             string cover = null;
 
             try {
@@ -185,7 +185,7 @@ namespace RalteNex {
                         returnValue = setFalse;
                     }
                 } else if (newRow["DR_STYPE"].ToString().Equals("COVER_BY_SPECIES_LAYER")) {
-                    layer = newRow["SPECIES_SYMBOL"].ToString();
+                    speciesSymbol = newRow["SPECIES_SYMBOL"].ToString();
                     if (newRow["SPECIES_SYMBOL"].ToString().Length > 0 && newRow["COVER_PERCENT"].ToString().Length > 0) {
                         if (double.Parse(newRow["COVER_PERCENT"].ToString()) > 0) {
                             returnValue = setTrue;
@@ -196,7 +196,7 @@ namespace RalteNex {
                         returnValue = setFalse;
                     }
                 } else if (newRow["DR_STYPE"].ToString().Equals("COVER_BY_SPECIES")) {
-                    species = newRow["LIFEFORM_CODE"].ToString();
+                    lifeformCode = newRow["LIFEFORM_CODE"].ToString();
                     if (newRow["LIFEFORM_CODE"].ToString().Length > 0 && newRow["SPECIES_SYMBOL"].ToString().Length > 0 && newRow["COVER_PERCENT"].ToString().Length > 0) {
                         if (double.Parse(newRow["COVER_PERCENT"].ToString()) > 0) {
                             returnValue = setTrue;
@@ -375,7 +375,7 @@ namespace RalteNex {
                             // as "01-Jan-1999". January 1st reads the same whether the culture
                             // puts the month or the day first.
                             dateAsString = "1/1/" + dateAsString;
-                            newRow["HISTORY_DATE"] = RalteNex.BusinessRules.DateToOracleDate(dateAsString);
+                            newRow["HISTORY_DATE"] = DateToOracleDate(dateAsString);
                             if (newRow["HISTORY_DATE"].ToString().Length > 0) {
                                 newRow["DATE_ACCURACY"] = "YEAR";
                             }
@@ -438,9 +438,9 @@ namespace RalteNex {
             string procName = "Setting";
             int returnValue = 0;
             Exception ex = null;
-            char[] c0;
+            char[] trimChar;
             string s;
-            char[] sa3;
+            char[] sampleDesignChars;
             DateTime sessionTime;
             DateTime measDate;
             double DeclinationDegree;
@@ -452,9 +452,9 @@ namespace RalteNex {
                     newRow["FOREST_ADMIN"] = dataRow["FOREST_PROC"].ToString();
                 }
                 if (newRow["FUEL_PHOTO_REFERENCE"].ToString().Length > 0) {
-                    c0 = new char[1] { '0' };
+                    trimChar = new char[1] { '0' };
                     // Leading zeros are removed, e.g. "0042" becomes "42".
-                    newRow["FUEL_PHOTO_REFERENCE"] = newRow["FUEL_PHOTO_REFERENCE"].ToString().TrimStart(c0);
+                    newRow["FUEL_PHOTO_REFERENCE"] = newRow["FUEL_PHOTO_REFERENCE"].ToString().TrimStart(trimChar);
                 }
 
                 sessionTime = DateTime.Now;
@@ -507,33 +507,22 @@ namespace RalteNex {
                 // below and the method returns 999 with the sample design fields unset. The third
                 // character is recoded: '0' stays, '1' becomes '2', '2' or '3' become '1', and
                 // anything else stays.
-                sa3 = dataRow["DR_STYPE"].ToString().ToCharArray();
-                if (sa3[2] == '0') {
+                sampleDesignChars = dataRow["DR_STYPE"].ToString().ToCharArray();
+                if (sampleDesignChars[2] == '0') {
                     //Do nothing...
-                } else if (sa3[2] == '1') {
-                    sa3[2] = '2';
-                } else if (sa3[2] == '2' || sa3[2] == '3') {
-                    sa3[2] = '1';
+                } else if (sampleDesignChars[2] == '1') {
+                    sampleDesignChars[2] = '2';
+                } else if (sampleDesignChars[2] == '2' || sampleDesignChars[2] == '3') {
+                    sampleDesignChars[2] = '1';
                 }
 
-                object obj_c0 = new object();
-                obj_c0 = sa3[0];
                 // Characters map by position: first to tree, second to vegetation, third (after
                 // recoding) to down woody, fourth to surface cover. Example: "1213" gives TREE
                 // "1", VEG "2", DW "2" and SC "3".
-                newRow["SAMPLE_DESIGN_TREE"] = obj_c0.ToString();
-
-                object obj_s = new object();
-                obj_s = sa3[1];
-                newRow["SAMPLE_DESIGN_VEG"] = obj_s.ToString();
-
-                object obj_sa3 = new object();
-                obj_sa3 = sa3[2];
-                newRow["SAMPLE_DESIGN_DW"] = obj_sa3.ToString();
-
-                object obj_ch = new object();
-                obj_ch = sa3[3];
-                newRow["SAMPLE_DESIGN_SC"] = obj_ch.ToString();
+                newRow["SAMPLE_DESIGN_TREE"] = sampleDesignChars[0].ToString();
+                newRow["SAMPLE_DESIGN_VEG"] = sampleDesignChars[1].ToString();
+                newRow["SAMPLE_DESIGN_DW"] = sampleDesignChars[2].ToString();
+                newRow["SAMPLE_DESIGN_SC"] = sampleDesignChars[3].ToString();
 
                 if (newRow["SAMPLE_DESIGN_TREE"] == string.Empty) {
                     newRow["SAMPLE_DESIGN_TREE"] = "0";

@@ -311,7 +311,7 @@ namespace RalteNex {
             string localDrUid;
             string localDrSeqNo;
 
-            string localValue;
+            string prevSubPop;
 
             Exception ex = null;
 
@@ -334,7 +334,7 @@ namespace RalteNex {
             localCn = string.Empty;
             // Holds the previous row's subpopulation type. It starts as a value that no normalized
             // type equals, so the first row cannot look like a duplicate.
-            localValue = "NA";
+            prevSubPop = "NA";
             localMinSubPOp = 0.0;
             localMaxSubPOp = 0.0;
             localDiamMinSubPOp = 0;
@@ -435,7 +435,7 @@ namespace RalteNex {
                         // Flags a repeat of the previous row's type, such as DIA then DIA, and any
                         // third row for the same number. DIA, LGT, DIA under one number is
                         // therefore caught by the count rather than by the type.
-                        if (localSubPop.Equals(localValue) || SubPopCnt > 2) {
+                        if (localSubPop.Equals(prevSubPop) || SubPopCnt > 2) {
                             strTemp = "Subpopulations are either not mutually exclusive as" +
                                             " defined by the Sample Designs or are not valid.";
                             selcritRows[cnt].SetColumnError("CN", strTemp);
@@ -446,12 +446,11 @@ namespace RalteNex {
                         // nonzero.
                         mySubPop.Status = status;
                     }
-                    localValue = localSubPop;
+                    prevSubPop = localSubPop;
                     prevSelcritNo = localSelcritNo;
                 }
                 // The entry count is written to the trace for diagnostics only.
-                int dummy = selcritSubPopArray.Count;
-                Trace.WriteLine("SubPopArray Cnt = " + dummy.ToString());
+                Trace.WriteLine("SubPopArray Cnt = " + selcritSubPopArray.Count.ToString());
             } catch (Exception e) {
                 ex = e;
                 Trace.WriteLine(methodName + ":" + ex.Message, this.ToString());

@@ -28,7 +28,7 @@ namespace RalteNex
 		/// Each list holds one table's column names as strings, in the order of the Add calls. That
 		/// order carries through to the matching comma-separated string, so moving an Add line also
 		/// changes the column order in that string. After the constructor the lists exist but are
-		/// empty until InitializeJalvelinDbColumns fills them.
+		/// empty until InitializeJalvelinDbTableColumns fills them.
 		/// </summary>
 		public ArrayList 
 			arlJalvelinCoverMeasurementColumns, arlJalvelinDataCodeSetMeasColumns, 
@@ -43,8 +43,8 @@ namespace RalteNex
 		/// <summary>
 		/// Each string is the matching ArrayList joined with commas and no spaces, for example
 		/// "SETMEAS_CN,DCDESC_CN,DATA,VPDUNIT_ID" for the set-measurement data code table. The
-		/// strings stay null until InitializeJalvelinDbColumns runs. Each is built once from its list,
-		/// so later edits to a list do not change the string until initialization runs again.
+		/// strings stay null until InitializeJalvelinDbTableColumns runs. Each is built once from its
+		/// list, so later edits to a list do not change the string until initialization runs again.
 		/// </summary>
 		public String 
 			strJalvelinCoverMeasurementColumnList, strJalvelinDataCodeSetMeasColumnList, 
@@ -84,7 +84,7 @@ namespace RalteNex
 		/// </summary>
 		public JalvelinDbMetadata()
 		{
-			// One list per table. They are created here, and InitializeJalvelinDbColumns only clears
+			// One list per table. They are created here, and InitializeJalvelinDbTableColumns only clears
 			// and refills them, so each reference stays the same for the life of the object.
 			arlJalvelinCoverMeasurementColumns = new ArrayList();
 			arlJalvelinDataCodeSetMeasColumns = new ArrayList();

@@ -262,7 +262,7 @@ namespace RalteNex
 
 				// A failure here leaves the map partly filled, and later lookups of the names not
 				// yet added return null.
-				Trace.WriteLine(strMethodName + ":" + exc.Message, this.ToString() );;
+				Trace.WriteLine(strMethodName + ":" + exc.Message, this.ToString() );
 			}
 
 			// Always 0, whether or not the map was filled.
@@ -505,7 +505,7 @@ namespace RalteNex
 							strErrorDescription = "Setting: " + strSettingID + " - " + strSettingAUID +
 								"\r\n\tPlot: " + errors[iRow]["DR_PID"].ToString() + 
 								",  " + sdctJalvelinToPdrXMap[errors[iRow]["DR_PTYPE"].ToString()].ToString() +
-								",  " + columnInError[iColumn].ColumnName.ToString() +
+								",  " + columnInError[iColumn].ColumnName +
 								" = " + errors[iRow][columnInError[iColumn].Ordinal].ToString() +
 								" <=> ERROR: " + errors[iRow].GetColumnError(columnInError[iColumn].Ordinal);
 						}
