@@ -225,10 +225,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string headerRow = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "Setting";
+			methodName = "Setting";
 			retVal = 0;
 
 			dbRows = null;
@@ -280,7 +280,7 @@ namespace ExamsDataReport
 				// Logs the method name and message with this object's ToString as the trace
 				// category; the exception is not rethrown, so the caller goes on with the next
 				// section.
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				// OR-ing rather than assigning keeps any codes already returned by the writer
 				// while also marking that this section raised.
 				retVal = retVal | 9999;
@@ -299,9 +299,9 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			Exception __exception = null;
-			string __title;
+			string methodName;
 
-			__title = "SettingRemarks";
+			methodName = "SettingRemarks";
 			retVal = 0;
 
 			dbRows = null;
@@ -325,7 +325,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 		
@@ -343,9 +343,9 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			Exception __exception = null;
-			string __title;
+			string methodName;
 
-			__title = "StandDamage";
+			methodName = "StandDamage";
 			retVal = 0;
 
 			dbRows = null;
@@ -369,7 +369,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -385,9 +385,9 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			Exception __exception = null;
-			string __title;
+			string methodName;
 
-			__title = "SpeciesMgtInt";
+			methodName = "SpeciesMgtInt";
 			retVal = 0;
 
 			dbRows = null;
@@ -411,7 +411,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -438,9 +438,9 @@ namespace ExamsDataReport
 			string sortingCondition = " DR_RNO ASC";
 
 			Exception __exception = null;
-			string __title;
+			string methodName;
 
-			__title = "DesignCriteria";
+			methodName = "DesignCriteria";
 			retVal = 0;
 
 			dbRows = null;
@@ -522,7 +522,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -546,10 +546,10 @@ namespace ExamsDataReport
 			DataRow[] dbRowsDwdyPhoto = null;
 			string filteringCondition = null;
 			string userMsgText = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "PlotMeas";
+			methodName = "PlotMeas";
 			retVal = 0;
 
 			dbRows = null;
@@ -652,7 +652,7 @@ namespace ExamsDataReport
 					{
 						__exception = thisException;
 
-						Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+						Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 						retVal = retVal | 9999;
 					}
 
@@ -672,7 +672,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -687,10 +687,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "PlotHistory";
+			methodName = "PlotHistory";
 			retVal = 0;
 
 			dbRows = null;
@@ -715,7 +715,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -730,10 +730,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "TreeMeas";
+			methodName = "TreeMeas";
 			retVal = 0;
 
 			dbRows = null;
@@ -758,7 +758,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -774,10 +774,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "WitnessTree";
+			methodName = "WitnessTree";
 			retVal = 0;
 
 			dbRows = null;
@@ -814,7 +814,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -829,10 +829,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "TreeDamage";
+			methodName = "TreeDamage";
 			retVal = 0;
 
 			dbRows = null;
@@ -857,7 +857,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -872,10 +872,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "TreeRemarks";
+			methodName = "TreeRemarks";
 			retVal = 0;
 
 			dbRows = null;
@@ -900,7 +900,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -918,9 +918,9 @@ namespace ExamsDataReport
 			string headerRow = null;
 			string filteringCondition = "";
 			Exception __exception = null;
-			string __title;
+			string methodName;
 
-			__title = "VegMeas";
+			methodName = "VegMeas";
 			retVal = 0;
 
 			dbRows = null;
@@ -984,7 +984,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -999,10 +999,10 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "SfcMeas";
+			methodName = "SfcMeas";
 			retVal = 0;
 
 			dbRows = null;
@@ -1027,7 +1027,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -1065,16 +1065,16 @@ namespace ExamsDataReport
 			string fuelDepthVal;
 			string litter1Val;
 			string litter2Val;
-			bool thereIsTranslationError = false;
+			bool printDecayClassLegend = false;
 			// Entry k is set to k + 1 when decay class k + 1 appears on a piece row and stays 0
 			// otherwise; classes 2 and 5 give {0, 2, 0, 0, 5}. The array is declared outside the
 			// sample-type loop, so classes found under BROWNS are still set while BROWNS & PIECE
 			// is processed.
 			int[] decayClassFound = { 0, 0, 0, 0, 0 };
-			string __title;
+			string methodName;
 			Exception __exception = null;
 
-			__title = "DnwdyMeas";
+			methodName = "DnwdyMeas";
 			retVal = 0;
 
 			dbRows = null;
@@ -1181,8 +1181,8 @@ namespace ExamsDataReport
 									// The flag is set by any piece row with a non-blank decay
 									// class, even one outside 1 to 5, which marks no slot in
 									// decayClassFound.
-									thereIsTranslationError = thereIsTranslationError || decayClassVal.Length > 0;
-									if (thereIsTranslationError)
+									printDecayClassLegend = printDecayClassLegend || decayClassVal.Length > 0;
+									if (printDecayClassLegend)
 									{
 										if (decayClassVal == "1")
 										{
@@ -1212,12 +1212,12 @@ namespace ExamsDataReport
 							// initial spaces.
 							retVal = retVal | dataRpt.WriteDataLine(dataLine.ToString());
 
-							if (thereIsTranslationError)
+							if (printDecayClassLegend)
 							{
 								// Resetting the flag lets the next sample type start clear, while
 								// decayClassFound keeps the entries it already has.
 								dataRpt.WriteDecayClassLegend(decayClassFound);
-								thereIsTranslationError = false;
+								printDecayClassLegend = false;
 							}
 						}
 						else
@@ -1232,7 +1232,7 @@ namespace ExamsDataReport
 			{
 				__exception = thisException;
 
-				Trace.WriteLine(__title + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
 				retVal = retVal | 999;
 			}
 			return retVal;
@@ -1265,12 +1265,12 @@ namespace ExamsDataReport
 			{
 				try
 				{
-					string __title;
+					string reportTitle;
 
 					displayLine.Remove(0, displayLine.Length);
 
-					__title = "PLOTS BY SAMPLE DESIGN";
-					retVal = retVal | dataRpt.WriteDataTitle(__title);
+					reportTitle = "PLOTS BY SAMPLE DESIGN";
+					retVal = retVal | dataRpt.WriteDataTitle(reportTitle);
 
 					retVal = retVal | dataRpt.WriteDataHeader(dataRptMd.arlPlotSampleDesignHdrFlds, dataRptMd.arlPlotSampleDesignValFormat);
 
@@ -1337,8 +1337,8 @@ namespace ExamsDataReport
 					}
 
 					// The embedded CRLF makes the writer receive a two-line title.
-					__title = "TOTAL\r\nPLOTS BY SAMPLE DESIGN";
-					dataRpt.WriteDataTitle(__title);
+					reportTitle = "TOTAL\r\nPLOTS BY SAMPLE DESIGN";
+					dataRpt.WriteDataTitle(reportTitle);
 
 					dataRpt.WriteDataLine("--------------------------  -----------  -------------  -------------  ------------");
 
