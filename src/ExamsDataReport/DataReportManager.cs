@@ -40,8 +40,7 @@ namespace ExamsDataReport
 			outputWnd = parentEventDisplay;
 			// The importer built here holds importDb, the set of tables that every section method
 			// queries.
-			RalteNex.DataFileImport dataFileImportClass = new RalteNex.DataFileImport(outputWnd);
-			this.dataFileImport = dataFileImportClass;
+			this.dataFileImport = new RalteNex.DataFileImport(outputWnd);
 
 			dataRptMd = new DataReportMetadata();
 			dataRptMd.InitializeDataReportMetadata();
@@ -226,7 +225,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "Setting";
 			retVal = 0;
@@ -275,12 +273,10 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
 				// Logs the method name and message with this object's ToString as the trace
 				// category; the exception is not rethrown, so the caller goes on with the next
 				// section.
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				// OR-ing rather than assigning keeps any codes already returned by the writer
 				// while also marking that this section raised.
 				retVal = retVal | 9999;
@@ -298,7 +294,6 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string headerRow = null;
-			Exception __exception = null;
 			string methodName;
 
 			methodName = "SettingRemarks";
@@ -323,9 +318,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 		
@@ -342,7 +335,6 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string headerRow = null;
-			Exception __exception = null;
 			string methodName;
 
 			methodName = "StandDamage";
@@ -367,9 +359,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -384,7 +374,6 @@ namespace ExamsDataReport
 			int retVal = 0;
 			DataRow[] dbRows = null;
 			string headerRow = null;
-			Exception __exception = null;
 			string methodName;
 
 			methodName = "SpeciesMgtInt";
@@ -409,9 +398,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -437,7 +424,6 @@ namespace ExamsDataReport
 			// than in the order they sit in the table.
 			string sortingCondition = " DR_RNO ASC";
 
-			Exception __exception = null;
 			string methodName;
 
 			methodName = "DesignCriteria";
@@ -520,9 +506,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -547,7 +531,6 @@ namespace ExamsDataReport
 			string filteringCondition = null;
 			string userMsgText = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "PlotMeas";
 			retVal = 0;
@@ -641,18 +624,15 @@ namespace ExamsDataReport
 						{
 							userMsgText = "Setting  " + thisUniqueSettingId + ", Plot " + thisPlotId + "  \n"
 								+ "contains no data.\nPlease check to make sure this is correct.";
-							DialogResult dialogResult = DialogResult.None;
 							// MessageBox.Show blocks report generation until the user closes the
 							// box.
-							dialogResult = MessageBox.Show(userMsgText, "This plot contains no data",
+							MessageBox.Show(userMsgText, "This plot contains no data",
 								MessageBoxButtons.OK, MessageBoxIcon.Question);
 						}
 					}
 					catch (Exception thisException)
 					{
-						__exception = thisException;
-
-						Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+						Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 						retVal = retVal | 9999;
 					}
 
@@ -670,9 +650,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -688,7 +666,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "PlotHistory";
 			retVal = 0;
@@ -713,9 +690,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -731,7 +706,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "TreeMeas";
 			retVal = 0;
@@ -756,9 +730,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -775,7 +747,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "WitnessTree";
 			retVal = 0;
@@ -812,9 +783,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -830,7 +799,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "TreeDamage";
 			retVal = 0;
@@ -855,9 +823,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -873,7 +839,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "TreeRemarks";
 			retVal = 0;
@@ -898,9 +863,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -917,7 +880,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			string filteringCondition = "";
-			Exception __exception = null;
 			string methodName;
 
 			methodName = "VegMeas";
@@ -982,9 +944,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -1000,7 +960,6 @@ namespace ExamsDataReport
 			DataRow[] dbRows = null;
 			string filteringCondition = null;
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "SfcMeas";
 			retVal = 0;
@@ -1025,9 +984,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 9999;
 			}
 			return retVal;
@@ -1072,7 +1029,6 @@ namespace ExamsDataReport
 			// is processed.
 			int[] decayClassFound = { 0, 0, 0, 0, 0 };
 			string methodName;
-			Exception __exception = null;
 
 			methodName = "DnwdyMeas";
 			retVal = 0;
@@ -1230,9 +1186,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(methodName + ":" + __exception.Message, ToString());
+				Trace.WriteLine(methodName + ":" + thisException.Message, ToString());
 				retVal = retVal | 999;
 			}
 			return retVal;
@@ -1259,7 +1213,6 @@ namespace ExamsDataReport
 			string vegCountString;
 			string sfcCountString;
 			string dnwdyCountString;
-			Exception __exception = null;
 
 			using (DataTable dtblTreeMeasurementTable = new DataTable())
 			{
@@ -1329,7 +1282,7 @@ namespace ExamsDataReport
 
 						displayLine.Remove(0, displayLine.Length);
 						// Each column is right-aligned in a fixed width: 26 characters for the
-						// setting ID, then 5, 13, 15 and 15 for the counts. The L after each comma
+						// setting ID, then 5, 13, 15 and 15 for the counts. The L after each colon
 						// is passed as a format string, which a string argument ignores.
 						displayLine.AppendFormat("{0,26:L}{1,5:L}{2,13:L}{3,15:L}{4,15:L}",
 							uniqueSettingId, treeCountString, vegCountString, sfcCountString, dnwdyCountString);
@@ -1359,9 +1312,7 @@ namespace ExamsDataReport
 				}
 				catch (Exception thisException)
 				{
-					__exception = thisException;
-
-					Trace.WriteLine(__exception.Message, ToString());
+					Trace.WriteLine(thisException.Message, ToString());
 					retVal = retVal | 999;
 				}
 			}
@@ -1379,7 +1330,6 @@ namespace ExamsDataReport
 			int retVal;
 			StringCollection rowList = null;
 			int numberOfDistinctRows;
-			Exception __exception = null;
 
 			rowList = new StringCollection();
 			rowList.Clear();
@@ -1407,9 +1357,7 @@ namespace ExamsDataReport
 			}
 			catch (Exception thisException)
 			{
-				__exception = thisException;
-
-				Trace.WriteLine(__exception.Message, ToString());
+				Trace.WriteLine(thisException.Message, ToString());
 				retVal = 9999;
 			}
 			return retVal;
@@ -1447,7 +1395,7 @@ namespace ExamsDataReport
 		/// </summary>
 		private int FireInformation()
 		{
-			int retVal = default(int);
+			int retVal = 0;
 			DataRow[] dbRows = null;
 			string headerRow = null;
 			DataRow[] fireInfoRow = null;
