@@ -108,8 +108,8 @@ namespace ExamsDataReport
         {
             int rtnCode = 0;
             System.Exception excp = null;
-            string metodName = null;
-            metodName = "CreateDataReportFile";
+            string methodName = null;
+            methodName = "CreateDataReportFile";
             rtnCode = 0;
 
             // Any existing report at the path is removed first. This delete sits outside the try,
@@ -137,7 +137,7 @@ namespace ExamsDataReport
             {
                 
                 excp = e1;
-                System.Diagnostics.Trace.WriteLine(metodName + ":" + excp.Message, this.ToString());
+                System.Diagnostics.Trace.WriteLine(methodName + ":" + excp.Message, this.ToString());
                 outputWnd.AppendText(excp.Message + "\r\n");
                 // A return of 9 means the file could not be created. Callers should stop here,
                 // because the other write methods use swRptFile without checking it.
@@ -190,7 +190,7 @@ namespace ExamsDataReport
         {
             int returnCode = 0;
             string methodName = null;
-            methodName = "WriteSectionTitle";
+            methodName = "WriteDataLine";
             returnCode = 0;
 
             swRptFile.WriteLine(dataString);
@@ -293,7 +293,6 @@ namespace ExamsDataReport
 
             int i = 0;
             int intj = 0;
-            int maxDataRows = 0;
             
             string severityCheck = null;
             int nSeverities = 0;
@@ -301,7 +300,6 @@ namespace ExamsDataReport
             int fieldMax = 0;
 
             int remainder = 0;
-            string cutFormattedValue = null;
 
             System.Exception excp = null;
             string methodName = null;
@@ -464,12 +462,6 @@ namespace ExamsDataReport
 
                                 if (tableField.ToString() == "SEVERITY_RATING_CODE")
                                 {
-                                    int maxFields = 0;
-                                    int intYes = 0;
-
-                                    int startChr = 12;
-                                    int maxChr = 28;
-
                                     severityCheck = dmgcategoryToUse.ToString() + "+";
 
                                     dmgAgent = tableValue.ToString() + "|";
@@ -501,10 +493,7 @@ namespace ExamsDataReport
                                                 // first two characters equal the category code, so
                                                 // "22" matches entries that begin with "22".
                                                 string sevcheck = tempValue.Substring(0,2);
-                                                string sevCkTest = sevcheck.ToString();
-                                                string sevcategoryToUse = dmgcategoryToUse.ToString();
-                                                bool isEqual = (sevCkTest.ToString() == sevcategoryToUse.ToString());
-                                                if (isEqual)
+                                                if (sevcheck == dmgcategoryToUse)
                                                 {
                                                     // Adding 1 skips the leading space of " code|", so
                                                     // the text starts at the code itself. The cut at the
