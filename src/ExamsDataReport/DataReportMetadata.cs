@@ -381,8 +381,8 @@ namespace ExamsDataReport
             arlPlotSampleDesignHdrFlds.Add("VEG COVER"); arlPlotSampleDesignValFormat.Add("{0,11}");
             arlPlotSampleDesignHdrFlds.Add("SURFACE COVER"); arlPlotSampleDesignValFormat.Add("{0,13}");
             arlPlotSampleDesignHdrFlds.Add("DOWN WOODY"); arlPlotSampleDesignValFormat.Add("{0,13}");
-            // Fire: the observation columns hold the fields of the data file's fire records in the order
-            // the importer lists them, so each header names the record field and maps to its column.
+            // Fire: the mapped columns follow the data file's fire record fields in order; the header
+            // labels do not name those fields.
             arlFireInformationHdrFlds = new ArrayList();
             arlFireInformationHdrFormat = new ArrayList();
             arlFireInformationValFormat = new ArrayList();
