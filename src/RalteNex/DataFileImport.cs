@@ -235,19 +235,18 @@ namespace RalteNex
             string methodIdentity = null;
             methodIdentity = "ImportData";
             
-            // Count holds the accumulated status, not a tally. Each step's code is ORed into it,
-            // so 0 | 99 gives 99 and 99 | 99 stays 99. Any non-zero value means at least one step
-            // failed.
-            Int32 Count;
-            Count = 0;
+            // Each step's code is ORed into status, so 0 | 99 gives 99 and 99 | 99 stays 99. Any
+            // non-zero value means at least one step failed.
+            Int32 status;
+            status = 0;
             LoadErrorReport xlr;
             System.Exception e;
             
-            string fileName;
-            fileName = null;
+            string xmlExportPath;
+            xmlExportPath = null;
 
-            string dataPath;
-            dataPath = null;
+            string xsdExportPath;
+            xsdExportPath = null;
             
             xlr = null;
             e = null;
@@ -258,7 +257,7 @@ namespace RalteNex
             importDataPath = filePath;
 
             // Create an import log file
-            Count = CreateImportDataLogFile();
+            status = CreateImportDataLogFile();
 
             // A null path skips every import step but still reaches the log close below. Any
             // non-null path enters this block, including one whose extension matches neither test.
@@ -271,49 +270,49 @@ namespace RalteNex
                 if ((filePath.IndexOf(".pdr") > 0) | (filePath.IndexOf(".cse") > 0) | (filePath.IndexOf(".im") > 0))
                 {
                     // Open the ExamsPC/PDR data file.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = OpenDataFile(filePath);
+                        status = OpenDataFile(filePath);
                     }
                     
                     // Initialize an ImportDatabaseMetadata object.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        // Each later step runs only while Count is still 0. The first step that
+                        // Each later step runs only while status is still 0. The first step that
                         // fails therefore leaves every following initialization and the setting
                         // import undone. Inside each guard the OR is applied to 0, so it simply
                         // stores that step's code.
-                        Count = Count | importDbMd.InitializeImportDbMetadata();
+                        status = status | importDbMd.InitializeImportDbMetadata();
                     }
 
                     // Initialize a ConversionDataMetadata object.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | dataFMd.InitializeDataFileMetadata();
+                        status = status | dataFMd.InitializeDataFileMetadata();
                     }
 
                     // Initialize the import database.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | importDb.InitializeImportDatabase();
+                        status = status | importDb.InitializeImportDatabase();
                     }
                     
                     // Initialize the ArrayLists for filtering data loaded into the Exams database.
-                    if (Count == 0)
+                    if (status == 0)
                     {
                         // This step must come after OpenDataFile, because it reads the setting
                         // records held by dataFile into the parallel id and exam-level lists. A
                         // file with no setting records returns 99 here, so ImportSettingList is
                         // never called.
-                        Count = Count | SetUniqueSettingIdList(uniqueSettingIdList);
+                        status = status | SetUniqueSettingIdList(uniqueSettingIdList);
                     }
                     
                     // Import setting list.
-                    if (Count == 0)
+                    if (status == 0)
                     {
                         // ImportSettingList runs last in this branch, after the filter lists and
                         // the import database are ready.
-                        Count = Count | ImportSettingList();
+                        status = status | ImportSettingList();
                     }
                 }
                 else if (filePath.IndexOf(".xml") > 0)
@@ -321,62 +320,62 @@ namespace RalteNex
                     // The XML branch does not open a data file and does not initialize the data
                     // file metadata or the setting id lists. It loads through XmlFileData once the
                     // import metadata and import database exist.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | importDbMd.InitializeImportDbMetadata();
+                        status = status | importDbMd.InitializeImportDbMetadata();
                     }
 
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | importDb.InitializeImportDatabase();
+                        status = status | importDb.InitializeImportDatabase();
                     }
 
-                    if (Count == 0)
+                    if (status == 0)
                     {
                         // CheckXmlFileVersion returns 0 on every call, so this step never stops
                         // the XML branch.
-                        Count = Count | CheckXmlFileVersion();
+                        status = status | CheckXmlFileVersion();
                     }
 
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | XmlFileData(filePath);
+                        status = status | XmlFileData(filePath);
                     }
                 }
                 else
                 {
                     // A path that matches none of the extensions imports nothing.
-                    Count = Count | 99;
+                    status = status | 99;
                 }
 
                 // Process the Import Database tables.
-                if (Count == 0)
+                if (status == 0)
                 {
                     try
                     {
                         // Both export targets are fixed paths, so each run overwrites the previous
                         // run's exported data and schema.
-                        fileName = "C:\\Exams\\DbLoaderFiles\\PdrCseData.xml";
-                        dataPath = "C:\\Exams\\DbLoaderFiles\\PdrCseData.xsd";
+                        xmlExportPath = "C:\\Exams\\DbLoaderFiles\\PdrCseData.xml";
+                        xsdExportPath = "C:\\Exams\\DbLoaderFiles\\PdrCseData.xsd";
                         
                         // The export is written before ValidateImportData runs, so it holds the
                         // values as loaded. Down wood lengths and diameters that validation later
                         // blanks, and the column errors it sets, do not appear in these files.
                         // IgnoreSchema keeps the inline schema out of the data file, and the
                         // schema is written to its own file on the next line.
-                        importDb.importDs.WriteXml(fileName, XmlWriteMode.IgnoreSchema);
-                        importDb.importDs.WriteXmlSchema(dataPath);
+                        importDb.importDs.WriteXml(xmlExportPath, XmlWriteMode.IgnoreSchema);
+                        importDb.importDs.WriteXmlSchema(xsdExportPath);
 
-                        Trace.WriteLine("XML Export File: " + fileName);
-                        Trace.WriteLine("XML Schema Export File: " + dataPath);
+                        Trace.WriteLine("XML Export File: " + xmlExportPath);
+                        Trace.WriteLine("XML Schema Export File: " + xsdExportPath);
                         
                         // ValidateSettingData and ValidatePlotHistory only write trace messages
                         // and set no row errors. A failure from those date checks alone therefore
                         // leaves importDs.HasErrors false: it produces the failure message but no
                         // error report.
-                        Count = Count | ValidateImportData();
+                        status = status | ValidateImportData();
 
-                        if (Count != 0)
+                        if (status != 0)
                         {
                             Trace.WriteLine("\r\nValidation Failed.");
                             outputWnd.AppendText("\r\nValidation Failed.\r\n");
@@ -395,71 +394,71 @@ namespace RalteNex
                                 
                                 // The tables are checked in this fixed order, so their sections
                                 // appear in the report in this order. Each table with errors ORs
-                                // in 99. Because Count is already non-zero when this block runs,
+                                // in 99. Because status is already non-zero when this block runs,
                                 // its value stays 99 as long as only 99 codes were combined.
                                 if (importDb.dtblCoverData.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblCoverData);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblDnwdyMeas.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblDnwdyMeas);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblPlotDesign.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblPlotDesign);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblPlotHistory.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblPlotHistory);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblSettingDesign.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblSettingDesign);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblSettingData.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblSettingData);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblStandDamage.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblStandDamage);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblTreeDamage.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblTreeDamage);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblTreeMeas.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblTreeMeas);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 
                                 if (importDb.dtblFireInformation.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblFireInformation);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 if (importDb.dtblFireObservation.HasErrors)
                                 {
                                     xlr.WriteLoadErrors(importDb.dtblFireObservation);
-                                    Count = Count | 99;
+                                    status = status | 99;
                                 }
                                 xlr.Close();
                             }
@@ -472,7 +471,7 @@ namespace RalteNex
                         e = exc;
                         Trace.WriteLine(methodIdentity + ":" + e.Message, this.ToString());
                         outputWnd.AppendText(e.Message + "\r\n");
-                        Count = Count | 99;
+                        status = status | 99;
                     }
                 }
             }
@@ -484,16 +483,16 @@ namespace RalteNex
                 outputWnd.AppendText("Import File Path is not valid.\r\n");
 
                 // A null path returns 99 combined with the log-closing status.
-                Count = Count | 99;
+                status = status | 99;
             }
 
             // Close the import log file.
-            Count = Count | CloseImportDataLogFile();
+            status = status | CloseImportDataLogFile();
 
             // dataFile is disposed whatever the outcome and replaced by a new reader, which the next
             // import on this instance opens.
             if (dataFile != null) { dataFile.Dispose(); dataFile = new DataFile(); }
-            return Count;
+            return status;
         }
 
         /// <summary>
@@ -507,8 +506,8 @@ namespace RalteNex
             string methodIdentity = null;
             methodIdentity = "ImportFireData";
             
-            Int32 Count;
-            Count = 0;
+            Int32 status;
+            status = 0;
             Int32 rtn;
 
             // The path is stored for the same reason as in ImportData. The log is created before
@@ -516,7 +515,7 @@ namespace RalteNex
             importDataPath = filePath;
 
             // Create an import log file
-            Count = CreateImportDataLogFile();
+            status = CreateImportDataLogFile();
 
             if (filePath != null)
             {
@@ -525,54 +524,54 @@ namespace RalteNex
                 if ((filePath.IndexOf(".pdr") > 0) | (filePath.IndexOf(".cse") > 0) | (filePath.IndexOf(".im") > 0))
                 {
                     // Open the ExamsPC/PDR data file.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = OpenDataFile(filePath);
+                        status = OpenDataFile(filePath);
                     }
 
                     // Initialize an ImportDatabaseMetadata object.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | importDbMd.InitializeImportDbMetadata();
+                        status = status | importDbMd.InitializeImportDbMetadata();
                     }
 
                     // Initialize a ConversionDataMetadata object.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | dataFMd.InitializeDataFileMetadata();
+                        status = status | dataFMd.InitializeDataFileMetadata();
                     }
 
                     // Initialize the import database.
-                    if (Count == 0)
+                    if (status == 0)
                     {
-                        Count = Count | importDb.InitializeImportDatabase();
+                        status = status | importDb.InitializeImportDatabase();
                     }
                     
                     // Import fire forms data.
-                    if (Count == 0 && processFireForms)
+                    if (status == 0 && processFireForms)
                     {
                     	// The two fire loaders run only when every opening step returned 0. Each
-                    	// failure is ORed into Count and traced by name, and both loaders filter
+                    	// failure is ORed into status and traced by name, and both loaders filter
                     	// their records against uniqueFireIdList.
                     	rtn = FireInformation(uniqueFireIdList);
-                    	if (rtn != 0) { Count = Count | rtn; Trace.WriteLine("FireInformation failed!"); }
+                    	if (rtn != 0) { status = status | rtn; Trace.WriteLine("FireInformation failed!"); }
 
                     	// FireObservation runs after FireInformation. The two fill separate tables
                     	// and share only the newRow field and the lists held by dataFile.
                     	rtn = FireObservation(uniqueFireIdList);
-                    	if (rtn != 0) { Count = Count | rtn; Trace.WriteLine("FireObservation failed!"); }
+                    	if (rtn != 0) { status = status | rtn; Trace.WriteLine("FireObservation failed!"); }
                     }
                 }
                 else
                 {
-                    Count = Count | 99;
+                    status = status | 99;
                 }
             }
             
             // As in ImportData, dataFile is disposed and replaced when the fire import ends.
-            Count = Count | CloseImportDataLogFile();
+            status = status | CloseImportDataLogFile();
             if (dataFile != null) { dataFile.Dispose(); dataFile = new DataFile(); }
-            return Count;
+            return status;
         }
         
         /// <summary>
@@ -585,7 +584,7 @@ namespace RalteNex
             Int32 Count;
             ArrayList alSubStrings;
             string[] arrString;
-            char[] charpData = null;
+            char[] separators = null;
 
             arrString = null;
             alSubStrings = null;
@@ -594,10 +593,10 @@ namespace RalteNex
             // three items with an empty middle one, 'a,b,' yields a trailing empty item, and an
             // empty string yields one empty item. A null argument throws, because Split is called
             // on it.
-            charpData = new char[1];
-            charpData[0] = ',';
+            separators = new char[1];
+            separators[0] = ',';
 
-            arrString = csvString.Split(charpData);
+            arrString = csvString.Split(separators);
             alSubStrings = new ArrayList();
 
             // The parts are copied into an ArrayList so that callers get the indexed, object-typed
@@ -641,11 +640,11 @@ namespace RalteNex
                 }
 
                 swImportLogFile = File.CreateText(filePath);
-                DateTime woof = System.DateTime.Now;
+                DateTime now = System.DateTime.Now;
                 // The header reads applicationVersion, so ApplicationVersion must be set
                 // before the import starts or the version prints empty. The timestamp is formatted
                 // by string concatenation using the current culture.
-                swImportLogFile.WriteLine("ExamsDbLoader Version " + applicationVersion + " Import Data Log - Initialized: " + woof);
+                swImportLogFile.WriteLine("ExamsDbLoader Version " + applicationVersion + " Import Data Log - Initialized: " + now);
 			}
 			catch (System.Exception exexc)
 			{
@@ -721,7 +720,7 @@ namespace RalteNex
                 {
                     Trace.WriteLine(filePath + " is not a valid conversion file!", this.ToString());
                     // In ImportData and ImportFireData this 99 stops every later step, because
-                    // each step is guarded by Count being 0.
+                    // each step is guarded by status being 0.
                     rtn = rtn | 99;
                 }
             }
@@ -1620,12 +1619,12 @@ namespace RalteNex
             Int32 pCount;
             string settingId;
             string plotId;
-            string csvHistoryDate;
+            string historyDate;
             Int32 intHistoryDate;
             string errorString;
             
             errorString = null;
-            csvHistoryDate = null;
+            historyDate = null;
             settingId = null;
             plotId = null;
 
@@ -1644,16 +1643,16 @@ namespace RalteNex
                 {
                     settingId = drv[pCount]["DR_SID"].ToString();
                     plotId = drv[pCount]["DR_PID"].ToString();
-                    csvHistoryDate = drv[pCount]["HISTORY_DATE"].ToString();
+                    historyDate = drv[pCount]["HISTORY_DATE"].ToString();
 
                     // HISTORY_DATE must be exactly four digits between 1701 and 2100 inclusive.
                     // '1985' passes, '1700' and '2101' fail the range test, and '85' or an empty
                     // value fails the pattern. Both kinds of failure write the same message.
-                    if (Regex.IsMatch(csvHistoryDate, "^[0-9]{4,4}$"))
+                    if (Regex.IsMatch(historyDate, "^[0-9]{4,4}$"))
                     {
                         // The pattern has already confirmed four digits, so this conversion cannot
                         // fail.
-                        intHistoryDate = Convert.ToInt32(csvHistoryDate);
+                        intHistoryDate = Convert.ToInt32(historyDate);
                         if ((intHistoryDate < 1701) || (intHistoryDate > (2100)))
                         {
                             errorString = "Setting, " + settingId + "  Plot:, " + plotId + ", History Date is invalid.";
@@ -1918,17 +1917,17 @@ namespace RalteNex
             string csvString;
             System.Exception exc;
             exc = null;
-            ArrayList splitInformaton;
-            splitInformaton = new ArrayList();
+            ArrayList splitInformation;
+            splitInformation = new ArrayList();
             ArrayList data;
             data = new ArrayList();
 
-            string PlotID, Unit, District, sDate, Pilot;
+            string fireId, fireName, datum, declination, imageFlag;
             string UniqueID = string.Empty;
             string Comments = string.Empty;
-            string tree = "";
+            string remarks = "";
             string isLoaded = "UNLOADED";
-            string id = "FIRE_INFORMATION";
+            string recordType = "FIRE_INFORMATION";
             try
             {
                 // Records are read in file order. Count numbers only the records that pass the id
@@ -1945,21 +1944,21 @@ namespace RalteNex
                     {
                         csvString = csvString.Remove(csvString.Length - 1, 1);
                     }
-                    splitInformaton = ExtractCsvSubStrings(csvString);
+                    splitInformation = ExtractCsvSubStrings(csvString);
 
                     // The first six fields are read by position before the filter is applied. A
                     // record with fewer than six fields throws and, through the outer handler,
                     // stops the loop.
-                    PlotID = splitInformaton[0].ToString();
-                    Unit = splitInformaton[1].ToString();
-                    District = splitInformaton[2].ToString();
-                    sDate = splitInformaton[3].ToString();
-                    Pilot = splitInformaton[4].ToString();
-                    tree = splitInformaton[5].ToString();
+                    fireId = splitInformation[0].ToString();
+                    fireName = splitInformation[1].ToString();
+                    datum = splitInformation[2].ToString();
+                    declination = splitInformation[3].ToString();
+                    imageFlag = splitInformation[4].ToString();
+                    remarks = splitInformation[5].ToString();
 
-                    // ArrayList.Contains uses Equals, so PlotID must match a list entry exactly.
+                    // ArrayList.Contains uses Equals, so fireId must match a list entry exactly.
                     // FireObservation filters differently, using substring matches.
-                    if (!uniqueFireIdList.Contains(PlotID))
+                    if (!uniqueFireIdList.Contains(fireId))
                     {
                         continue;
                     }
@@ -1977,19 +1976,19 @@ namespace RalteNex
                     data.Add("");
                     data.Add(Comments);
                     data.Add("");
-                    data.Add(id);
+                    data.Add(recordType);
                     data.Add("");
                     data.Add("");
                     data.Add("");
                     data.Add("");
                     data.Add("");
                     data.Add(isLoaded);
-                    data.Add(PlotID);
-                    data.Add(Unit);
-                    data.Add(District);
-                    data.Add(sDate);
-                    data.Add(Pilot);
-                    data.Add(tree);
+                    data.Add(fireId);
+                    data.Add(fireName);
+                    data.Add(datum);
+                    data.Add(declination);
+                    data.Add(imageFlag);
+                    data.Add(remarks);
                     
                     try
                     {
@@ -2044,26 +2043,26 @@ namespace RalteNex
             exc = null;
 
             ArrayList data = new ArrayList();
-            ArrayList point;
-            point = new ArrayList();
+            ArrayList splitObservation;
+            splitObservation = new ArrayList();
             ArrayList splitSiteInfo;
             splitSiteInfo = new ArrayList();
             ArrayList splitBehavior;
             splitBehavior = new ArrayList();
             ArrayList splitWeather;
             splitWeather = new ArrayList();
-            ArrayList splitFules;
-            splitFules = new ArrayList();
+            ArrayList splitFuels;
+            splitFuels = new ArrayList();
 
             DataTable siteTable = new DataTable("SiteInfo");
             DataTable behaviorTable = new DataTable("Behavior");
             DataTable weatherTable = new DataTable("Weather");
             DataTable fulesTable = new DataTable("Fules");
 
-            string SubPop = string.Empty;
+            string remarks = string.Empty;
             string Comment = string.Empty;
             string UniqueID = string.Empty;
-            string ID = "FIRE_OBSERVATION";
+            string recordType = "FIRE_OBSERVATION";
             string isLoaded = "UNLOADED";
             string direction_of_travel = "";
             string flame_length = "";
@@ -2076,7 +2075,7 @@ namespace RalteNex
             string fire_area = "";
             string head_fire = "";
             string flank_fire = "";
-            string iterface_fire = "";
+            string interface_fire = "";
             string plot_burn = "";
 
             string slope = "";
@@ -2108,10 +2107,10 @@ namespace RalteNex
             string fuelbed_depth = "";
             string fuel_moisture = "";
 
-            string PlotID;
-            string Unit;
-            string District;
-            string Date;
+            string fireId;
+            string fireDate;
+            string fireTime;
+            string fireLocation;
             string Observer;
             string Pilot;
             string FuelSpecialist;
@@ -2137,19 +2136,20 @@ namespace RalteNex
                     {
                         csvString = csvString.Remove(csvString.Length - 1, 1);
                     }
-                    // Fields 0 to 4 are the three keys, the date and SubPop. A record with fewer
-                    // than five fields throws, and the outer handler catches it, ending the loop.
-                    point = ExtractCsvSubStrings(csvString);
+                    // Fields 0 to 4 are the fire id, date, time, location and remarks. A record
+                    // with fewer than five fields throws, and the outer handler catches it, ending
+                    // the loop.
+                    splitObservation = ExtractCsvSubStrings(csvString);
 
-                    PlotID = point[0].ToString();
-                    Unit = point[1].ToString();
-                    District = point[2].ToString();
-                    Date = point[3].ToString();
-                    SubPop = point[4].ToString();
+                    fireId = splitObservation[0].ToString();
+                    fireDate = splitObservation[1].ToString();
+                    fireTime = splitObservation[2].ToString();
+                    fireLocation = splitObservation[3].ToString();
+                    remarks = splitObservation[4].ToString();
 
                     // The observation's key, its id, date, time and location joined by '_' as the
                     // fire form builds it, must be an entry of uniqueFireIdList.
-                    if (!FireListContains(PlotID + "_" + Unit + "_" + District + "_" + Date, uniqueFireIdList))
+                    if (!FireListContains(fireId + "_" + fireDate + "_" + fireTime + "_" + fireLocation, uniqueFireIdList))
                     {
                         continue;
                     }
@@ -2169,12 +2169,12 @@ namespace RalteNex
 
 
                         // A companion record matches when its first three fields equal the
-                        // observation's PlotID, Unit and District exactly, and the first match
+                        // observation's fireId, fireDate and fireTime exactly, and the first match
                         // wins. The Count > 3 test skips records too short to compare, but the
                         // reads after a match need eight fields. A shorter matching record throws
                         // to the outer handler.
-                        if (splitSiteInfo.Count > 3 && splitSiteInfo[0].ToString() == PlotID &&
-                            splitSiteInfo[1].ToString() == Unit && splitSiteInfo[2].ToString() == District)
+                        if (splitSiteInfo.Count > 3 && splitSiteInfo[0].ToString() == fireId &&
+                            splitSiteInfo[1].ToString() == fireDate && splitSiteInfo[2].ToString() == fireTime)
                         {
                             search = true;
                             break;
@@ -2247,8 +2247,8 @@ namespace RalteNex
                         }
                         splitBehavior = ExtractCsvSubStrings(csvString);
 
-                        if (splitBehavior.Count > 3 && splitBehavior[0].ToString() == PlotID &&
-                            splitBehavior[1].ToString() == Unit && splitBehavior[2].ToString() == District)
+                        if (splitBehavior.Count > 3 && splitBehavior[0].ToString() == fireId &&
+                            splitBehavior[1].ToString() == fireDate && splitBehavior[2].ToString() == fireTime)
                         {
                             search = true;
                             break;
@@ -2270,7 +2270,7 @@ namespace RalteNex
                         fire_area = splitBehavior[11].ToString();
                         head_fire = splitBehavior[12].ToString();
                         flank_fire = splitBehavior[13].ToString();
-                        iterface_fire = splitBehavior[14].ToString();
+                        interface_fire = splitBehavior[14].ToString();
                         plot_burn = splitBehavior[15].ToString();
                     }
                     else
@@ -2289,7 +2289,7 @@ namespace RalteNex
                         fire_area = "";
                         head_fire = "";
                         flank_fire = "";
-                        iterface_fire = "";
+                        interface_fire = "";
                         plot_burn = "";
                     }
 
@@ -2305,8 +2305,8 @@ namespace RalteNex
                         }
                         splitWeather = ExtractCsvSubStrings(csvString);
 
-                        if (splitWeather.Count > 3 && splitWeather[0].ToString() == PlotID &&
-                            splitWeather[1].ToString() == Unit && splitWeather[2].ToString() == District)
+                        if (splitWeather.Count > 3 && splitWeather[0].ToString() == fireId &&
+                            splitWeather[1].ToString() == fireDate && splitWeather[2].ToString() == fireTime)
                         {
                             search = true;
                             break;
@@ -2350,10 +2350,10 @@ namespace RalteNex
                         {
                             csvString = csvString.Remove(csvString.Length - 1, 1);
                         }
-                        splitFules = ExtractCsvSubStrings(csvString);
+                        splitFuels = ExtractCsvSubStrings(csvString);
 
-                        if (splitFules.Count > 3 && splitFules[0].ToString() == PlotID &&
-                            splitFules[1].ToString() == Unit && splitFules[2].ToString() == District)
+                        if (splitFuels.Count > 3 && splitFuels[0].ToString() == fireId &&
+                            splitFuels[1].ToString() == fireDate && splitFuels[2].ToString() == fireTime)
                         {
                             search = true;
                             break;
@@ -2363,23 +2363,23 @@ namespace RalteNex
                     {
                         // Fuels fields 3 to 19 fill seventeen values, so a matching record needs
                         // at least 20 fields.
-                        woody_size_class_one = splitFules[3].ToString();
-                        woody_size_class_two = splitFules[4].ToString();
-                        woody_size_class_three = splitFules[5].ToString();
-                        woody_size_class_four = splitFules[6].ToString();
-                        woody_size_class_five = splitFules[7].ToString();
-                        woody_size_class_six = splitFules[8].ToString();
-                        woody_size_class_seven = splitFules[9].ToString();
-                        woody_size_class_eightA = splitFules[10].ToString();
-                        woody_size_class_eightB = splitFules[11].ToString();
-                        woody_size_class_nine = splitFules[12].ToString();
-                        woody_size_class_ten = splitFules[13].ToString();
-                        woody_size_class_elevenA = splitFules[14].ToString();
-                        woody_size_class_elevenB = splitFules[15].ToString();
-                        woody_size_class_elevenC = splitFules[16].ToString();
-                        woody_size_class_elevenD = splitFules[17].ToString();
-                        fuelbed_depth = splitFules[18].ToString();
-                        fuel_moisture = splitFules[19].ToString();
+                        woody_size_class_one = splitFuels[3].ToString();
+                        woody_size_class_two = splitFuels[4].ToString();
+                        woody_size_class_three = splitFuels[5].ToString();
+                        woody_size_class_four = splitFuels[6].ToString();
+                        woody_size_class_five = splitFuels[7].ToString();
+                        woody_size_class_six = splitFuels[8].ToString();
+                        woody_size_class_seven = splitFuels[9].ToString();
+                        woody_size_class_eightA = splitFuels[10].ToString();
+                        woody_size_class_eightB = splitFuels[11].ToString();
+                        woody_size_class_nine = splitFuels[12].ToString();
+                        woody_size_class_ten = splitFuels[13].ToString();
+                        woody_size_class_elevenA = splitFuels[14].ToString();
+                        woody_size_class_elevenB = splitFuels[15].ToString();
+                        woody_size_class_elevenC = splitFuels[16].ToString();
+                        woody_size_class_elevenD = splitFuels[17].ToString();
+                        fuelbed_depth = splitFuels[18].ToString();
+                        fuel_moisture = splitFuels[19].ToString();
                     }
                     else
                     {
@@ -2415,18 +2415,18 @@ namespace RalteNex
                         data.Add("");
                         data.Add(Comment);
                         data.Add("");
-                        data.Add(ID);
+                        data.Add(recordType);
                         data.Add("");
                         data.Add("");
                         data.Add("");
                         data.Add("");
                         data.Add("");
                         data.Add(isLoaded);
-                        data.Add(PlotID);
-                        data.Add(Unit);
-                        data.Add(District);
-                        data.Add(Date);
-                        data.Add(SubPop);
+                        data.Add(fireId);
+                        data.Add(fireDate);
+                        data.Add(fireTime);
+                        data.Add(fireLocation);
+                        data.Add(remarks);
                         data.Add(Observer);
                         data.Add(Pilot);
                         data.Add(FuelSpecialist);
@@ -2447,7 +2447,7 @@ namespace RalteNex
                         data.Add(fire_area);
                         data.Add(head_fire);
                         data.Add(flank_fire);
-                        data.Add(iterface_fire);
+                        data.Add(interface_fire);
                         data.Add(plot_burn);
                         data.Add(slope);
                         data.Add(aspect);
