@@ -240,7 +240,6 @@ namespace RalteNex
             Int32 status;
             status = 0;
             LoadErrorReport xlr;
-            System.Exception e;
             
             string xmlExportPath;
             xmlExportPath = null;
@@ -249,7 +248,6 @@ namespace RalteNex
             xsdExportPath = null;
             
             xlr = null;
-            e = null;
             
             // The path is kept in a field because the error report below is initialized with it as
             // the source of the load. The log must be created before OpenDataFile runs, because
@@ -464,11 +462,10 @@ namespace RalteNex
                             }
                         }
                     }
-                    catch (System.Exception exc)
+                    catch (System.Exception e)
                     {
                         // An exception while exporting, validating or writing the report is traced,
                         // shown in the output window and returns 99.
-                        e = exc;
                         Trace.WriteLine(methodIdentity + ":" + e.Message, this.ToString());
                         outputWnd.AppendText(e.Message + "\r\n");
                         status = status | 99;
@@ -624,9 +621,6 @@ namespace RalteNex
             string filePath = null;
             filePath = null;
 
-            System.Exception exc = null;
-            exc = null;
-			
 			// The log path is fixed, so each import replaces the previous run's log.
 			filePath = "C:\\Exams\\DbLoaderFiles\\ImportLog.txt";
             
@@ -646,11 +640,10 @@ namespace RalteNex
                 // by string concatenation using the current culture.
                 swImportLogFile.WriteLine("ExamsDbLoader Version " + applicationVersion + " Import Data Log - Initialized: " + now);
 			}
-			catch (System.Exception exexc)
+			catch (System.Exception exc)
 			{
                 // A creation failure is traced and returns 99, which stops the import before
                 // anything writes to swImportLogFile.
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 Trace.WriteLine("Log file: " + filePath + " - could not be created.", "File creation error..");
                 rtn = rtn | 99;
@@ -867,9 +860,6 @@ namespace RalteNex
             mappedColumnName = null;
             columnData = null;
 
-            System.Exception exc;
-            exc = null;
-
             try
             {
                 // Columns and values are paired by position, so arlRecordColumns must be at least
@@ -899,9 +889,8 @@ namespace RalteNex
                     }
                 }
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ": " + columnName + "=" + mappedColumnName + ": " + exc.Message, this.ToString());
                 
                 // On failure the row is marked with a column error and returned anyway, and the
@@ -972,10 +961,8 @@ namespace RalteNex
         {
             // Declarations.
             Int32 rtn;
-            System.Exception exc;
             string methodIdentity = null;
             methodIdentity = "IsValidExamLevel";
-            exc = null;
             
             rtn = 0;
             
@@ -991,9 +978,8 @@ namespace RalteNex
                     rtn = rtn | 99;
                 }
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
@@ -1014,8 +1000,6 @@ namespace RalteNex
             Int32 rtn = 0;
             ArrayList versionRecord = null;
             versionRecord = new ArrayList();
-            System.Exception exc = null;
-            System.Exception exexc = null;
             
             try
             {
@@ -1048,19 +1032,17 @@ namespace RalteNex
                         Trace.WriteLine(methodIdentity + ": PDR field count is incorrect!" + " - Found " + Convert.ToString(versionRecord.Count) + ", Expected " + Convert.ToString(importDbMd.arlVersionColumns.Count), this.ToString());
                     }
                 }
-                catch (System.Exception exexc1)
+                catch (System.Exception exc)
                 {
                     // Errors from creating, filling or adding the row are both shown in the output
                     // window and traced, and they set the result to 99.
-                    exc = exexc1;
                     Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                     outputWnd.AppendText(exc.Message + "\r\n");
                     rtn = rtn | 99;
                 }
             }
-            catch (System.Exception exexc2)
+            catch (System.Exception exexc)
             {
-                exexc = exexc2;
                 Trace.WriteLine(methodIdentity + ":" + exexc.Message, this.ToString());
                 rtn = rtn | 99;
             }
@@ -1352,9 +1334,6 @@ namespace RalteNex
             plotDesignRemarksRec = null;
             csvRemarks = null;
             
-            System.Exception exc = null;
-            exc = null;
-            
             try
                 {
                     // The record type picks which remarks list is read, and the index must lie
@@ -1404,9 +1383,8 @@ namespace RalteNex
                     if (designSelCritRemarksIndex <= (alSubstringList.Count - 1))
                         plotRemarks = alSubstringList[designSelCritRemarksIndex].ToString();
                 }
-                catch (System.Exception exexc)
+                catch (System.Exception exc)
                 {
-                    exc = exexc;
                     Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 }
             return plotRemarks;
@@ -1563,9 +1541,6 @@ namespace RalteNex
             measDate = null;
             settingId = null;
             
-            System.Exception exc;
-            exc = null;
-            
             rtn = 0;
             pCount = 0;
             drv = null;
@@ -1594,9 +1569,8 @@ namespace RalteNex
                     }
                 }
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
@@ -1628,9 +1602,6 @@ namespace RalteNex
             settingId = null;
             plotId = null;
 
-            System.Exception exc;
-            exc = null;
-            
             rtn = 0;
             pCount = 0;
             drv = null;
@@ -1669,9 +1640,8 @@ namespace RalteNex
                     }
                 }
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
@@ -1695,8 +1665,6 @@ namespace RalteNex
             string errorString;
             errorString = null;
             Double convertedValue;
-            System.Exception exc;
-            exc = null;
             
             rtn = 0;
             pCount = 0;
@@ -1887,9 +1855,8 @@ namespace RalteNex
                 drv = null;
                 drv = importDb.dtblSettingDesign.Select("");
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                exc = exexc;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 // An exception, such as a filter naming a column the table lacks, ends all the
                 // remaining passes and returns 99.
@@ -1915,8 +1882,6 @@ namespace RalteNex
             rtn = 0;
             Count = 0;
             string csvString;
-            System.Exception exc;
-            exc = null;
             ArrayList splitInformation;
             splitInformation = new ArrayList();
             ArrayList data;
@@ -2006,18 +1971,16 @@ namespace RalteNex
                             rtn = rtn | 99;
                         }
                     }
-                    catch (System.Exception exexc1)
+                    catch (System.Exception exc)
                     {
-                        exc = exexc1;
                         Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                         outputWnd.AppendText(exc.Message + "\r\n");
                         rtn = rtn | 99;
                     }
                 }
             }
-            catch (System.Exception exexc2)
+            catch (System.Exception exc)
             {
-                exc = exexc2;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
@@ -2039,8 +2002,6 @@ namespace RalteNex
             rtn = 0;
             Count = 0;
             string csvString;
-            System.Exception exc;
-            exc = null;
 
             ArrayList data = new ArrayList();
             ArrayList splitObservation;
@@ -2496,9 +2457,8 @@ namespace RalteNex
                                 rtn = rtn | 99;
                             }
                         }
-                        catch (System.Exception exexc1)
+                        catch (System.Exception exc)
                         {
-                            exc = exexc1;
                             Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                             outputWnd.AppendText(exc.Message + "\r\n");
                             rtn = rtn | 99;
@@ -2507,11 +2467,10 @@ namespace RalteNex
                     }
                     
             }
-            catch (System.Exception exexc2)
+            catch (System.Exception exc)
             {
                 // Reaching this handler stops the whole loop, so observations after the record
                 // that threw are not imported.
-                exc = exexc2;
                 Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
