@@ -677,16 +677,11 @@ namespace RalteNex
         /// <returns>A string containing a record of comma-separated substring.</returns>
 		private static string ConvertSsvToCsv(string ssvString)
 		{
-            string partsString = null;
             // The order of the two replacements matters. Spaces become field separators first, and
             // then '+' becomes a space, so a space inside a field is written as '+' in the source
             // records. For example, 'P01 North+Ridge 12' becomes 'P01,North Ridge,12'. A trailing
             // space becomes a trailing comma, which several callers strip before splitting.
-            partsString = ssvString.Replace(" ", ",");
-
-            string csvString = partsString.Replace("+", " ");
-            
-            return csvString;
+            return ssvString.Replace(" ", ",").Replace("+", " ");
 		}
 
         /// <summary>
@@ -1299,14 +1294,10 @@ namespace RalteNex
         /// <returns>Integer error condition.</returns>
         private Int32 DnwdyPlotDesign(string uniqueSettingId)
         {
-            // Declarations.
-            Int32 rtn = 0;
             // Each plot-design wrapper passes its category's plot design list from the data file
             // together with a record type key. 'DNWDY_DESIGN' is the same key that
             // SettingDesignRemarks recognises for down wood remarks.
-            rtn = PlotDesign(dataFile.arlDnwdyPlotDesign, "DNWDY_DESIGN", uniqueSettingId);
-
-            return rtn;
+            return PlotDesign(dataFile.arlDnwdyPlotDesign, "DNWDY_DESIGN", uniqueSettingId);
         }
 
         /// <summary>
@@ -1397,12 +1388,9 @@ namespace RalteNex
         /// <returns>Integer error condition.</returns>
         private Int32 SfcPlotDesign(string uniqueSettingId)
         {
-            // Declarations.
-            Int32 rtn = 0;
             // This passes the surface cover plot design list with the 'SURCOV_DESIGN' key.
             // SettingDesignRemarks recognises the same key.
-            rtn = PlotDesign(dataFile.arlSfcPlotDesign, "SURCOV_DESIGN", uniqueSettingId);
-            return rtn;
+            return PlotDesign(dataFile.arlSfcPlotDesign, "SURCOV_DESIGN", uniqueSettingId);
         }
 
         /// <summary>
@@ -1428,13 +1416,9 @@ namespace RalteNex
         /// <returns>Integer error condition.</returns>
         private Int32 TreePlotDesign(string uniqueSettingId)
         {
-            // Declarations.
-            Int32 rtn;
             // This passes the tree plot design list with the 'TREE_DESIGN' key, the same key
             // TreeSettingDesign uses.
-            rtn = PlotDesign(dataFile.arlTreePlotDesign, "TREE_DESIGN", uniqueSettingId);
-
-            return rtn;
+            return PlotDesign(dataFile.arlTreePlotDesign, "TREE_DESIGN", uniqueSettingId);
         }
 
         /// <summary>
@@ -1459,13 +1443,9 @@ namespace RalteNex
         /// <returns>Integer error condition.</returns>
         private Int32 VegPlotDesign(string uniqueSettingId)
         {
-            // Declarations.
-            Int32 rtn;
             // This passes the vegetation plot design list with the 'VEGCOV_DESIGN' key, the same
             // key VegSettingDesign uses.
-            rtn = PlotDesign(dataFile.arlVegPlotDesign, "VEGCOV_DESIGN", uniqueSettingId);
-
-            return rtn;
+            return PlotDesign(dataFile.arlVegPlotDesign, "VEGCOV_DESIGN", uniqueSettingId);
         }
 
         /// <summary>
@@ -2014,11 +1994,6 @@ namespace RalteNex
             splitWeather = new ArrayList();
             ArrayList splitFuels;
             splitFuels = new ArrayList();
-
-            DataTable siteTable = new DataTable("SiteInfo");
-            DataTable behaviorTable = new DataTable("Behavior");
-            DataTable weatherTable = new DataTable("Weather");
-            DataTable fulesTable = new DataTable("Fules");
 
             string remarks = string.Empty;
             string Comment = string.Empty;
