@@ -79,7 +79,7 @@ namespace RalteNex
         private string collectorVersion;
         
         /// <summary>
-        /// A string to run the path used to create a Project History record in the Exams database.
+        /// A string holding the path used to create a Project History record in the Exams database.
         /// </summary>
         private string importDataPath;
         
@@ -273,7 +273,7 @@ namespace RalteNex
                         status = OpenDataFile(filePath);
                     }
                     
-                    // Initialize an ImportDatabaseMetadata object.
+                    // Initialize an ImportDbMetadata object.
                     if (status == 0)
                     {
                         // Each later step runs only while status is still 0. The first step that
@@ -283,7 +283,7 @@ namespace RalteNex
                         status = status | importDbMd.InitializeImportDbMetadata();
                     }
 
-                    // Initialize a ConversionDataMetadata object.
+                    // Initialize a DataFileMetadata object.
                     if (status == 0)
                     {
                         status = status | dataFMd.InitializeDataFileMetadata();
@@ -526,13 +526,13 @@ namespace RalteNex
                         status = OpenDataFile(filePath);
                     }
 
-                    // Initialize an ImportDatabaseMetadata object.
+                    // Initialize an ImportDbMetadata object.
                     if (status == 0)
                     {
                         status = status | importDbMd.InitializeImportDbMetadata();
                     }
 
-                    // Initialize a ConversionDataMetadata object.
+                    // Initialize a DataFileMetadata object.
                     if (status == 0)
                     {
                         status = status | dataFMd.InitializeDataFileMetadata();
@@ -722,7 +722,7 @@ namespace RalteNex
         }
 
         /// <summary>
-        /// Method to CheckXmlFileVersion to determine if data in the file is imported to default tables or unpminning.
+        /// CheckXmlFileVersion checks nothing in the file: it always returns 0, so the XML import continues.
         /// </summary>
         /// <returns>Integer error condition.</returns>
         private static Int32 CheckXmlFileVersion()
@@ -827,7 +827,7 @@ namespace RalteNex
         }
         #endregion
         
-        #region File Support Methodss
+        #region File Support Methods
         /// <summary>
         /// This method fills a new DataRow with a row record read from an ExamsPC/PDR data file.
         /// </summary>
@@ -948,7 +948,7 @@ namespace RalteNex
         }
 
         /// <summary>
-        /// This method is used to Validate a description of level of exam in roder of sampled hierarchy.
+        /// This method is used to Validate a description of level of exam in order of sampled hierarchy.
         /// </summary>
         /// <param name="examLevel">String exam level where position has meaning as evaluated for the data collected and quality of the exam data.</param>
         /// <returns>Integer error condition.</returns>
@@ -1046,11 +1046,11 @@ namespace RalteNex
         }
         
         /// <summary>
-        /// This method is used to initiate the import processes for a single plot from an Exams/PDR data file.
+        /// This method is used to initiate the import processes for a single setting from an Exams/PDR data file.
         /// </summary>
         /// <param name="examLevel">String exam level where position has meaning as evaluated for the data collected and quality of the exam data.</param>
         /// <param name="uniqueSettingId">String representing the concatenation of the five plot design keys.</param>
-        /// <param name="uniqueSettingIdIndex">Index value of the arlUniqueSettingIdList list that corresponds to this record.</param>
+        /// <param name="uniqueSettingIdIndex">Index value of the arlUniqueIdList list that corresponds to this record.</param>
         /// <returns>Integer error condition.</returns>
         private Int32 ImportThisSetting(string examLevel, string uniqueSettingId, int uniqueSettingIdIndex)
         {
@@ -1062,7 +1062,7 @@ namespace RalteNex
             // numbering starts at zero for each setting.
             rtn = 0;
 
-            // Sequential processing count for plot selection xriteria.
+            // Sequential processing count for plot selection criteria.
             this.SelcritSequenceNumber = 0;
 
             // Each digit of a valid exam level switches one category: position 0 trees, 1
@@ -1305,7 +1305,7 @@ namespace RalteNex
         /// </summary>
         /// <param name="recordType">Design record type whose remarks are requested.</param>
         /// <param name="uniqueSettingIdIndex">Index value of the setting design remarks list that corresponds to this setting.</param>
-        /// <param name="designSelCritRemarksIndex">Index value of counts of unique plot records for each unique plot design.</param>
+        /// <param name="designSelCritRemarksIndex">Number of the selection criterion (from 1) whose remark is returned; it indexes the fields of the remarks record.</param>
         /// <returns>String remarks text for the requested record index of an array of remarks comma-separated strings.</returns>
         private string SettingDesignRemarks(string recordType, int uniqueSettingIdIndex, Int32 designSelCritRemarksIndex)
         {
@@ -1394,10 +1394,10 @@ namespace RalteNex
         }
 
         /// <summary>
-        /// This method is used to create and load the SfcPlotDesign setting design data.
+        /// This method is used to create and load the surface cover setting design data.
         /// </summary>
         /// <param name="uniqueSettingId">String representing the concatenation of the five plot design keys.</param>
-        /// <param name="uniqueSettingIdIndex">Index value of the arlSfcPlotDesign list that corresponds to this setting id.</param>
+        /// <param name="uniqueSettingIdIndex">Index value of the arlSfcSettingDesign list that corresponds to this setting id.</param>
         /// <returns>Integer error condition.</returns>
         private Int32 SfcSettingDesign(string uniqueSettingId, int uniqueSettingIdIndex)
         {
@@ -1425,7 +1425,7 @@ namespace RalteNex
         /// This method is used to create and load the tree setting design data.
         /// </summary>
         /// <param name="uniqueSettingId">String representing the concatenation of the five plot design keys.</param>
-        /// <param name="uniqueSettingIdIndex">Index value of the arlTreePlotDesign list that corresponds to this plot id.</param>
+        /// <param name="uniqueSettingIdIndex">Index value of the arlTreeSettingDesign list that corresponds to this setting id.</param>
         /// <returns>Integer error condition.</returns>
         private Int32 TreeSettingDesign(string uniqueSettingId, int uniqueSettingIdIndex)
         {
@@ -1449,10 +1449,10 @@ namespace RalteNex
         }
 
         /// <summary>
-        /// This method is used to create and load the VegPlotDesign setting design data.
+        /// This method is used to create and load the vegetation setting design data.
         /// </summary>
         /// <param name="uniqueSettingId">String representing the concatenation of the five plot design keys.</param>
-        /// <param name="uniqueSettingIdIndex">Index value of the arlVegPlotDesign list that corresponds to this setting id.</param>
+        /// <param name="uniqueSettingIdIndex">Index value of the arlVegSettingDesign list that corresponds to this setting id.</param>
         /// <returns>Integer error condition.</returns>
         private Int32 VegSettingDesign(string uniqueSettingId, int uniqueSettingIdIndex)
         {
@@ -1902,7 +1902,7 @@ namespace RalteNex
                     remarks = splitInformation[5].ToString();
 
                     // ArrayList.Contains uses Equals, so fireId must match a list entry exactly.
-                    // FireObservation filters differently, using substring matches.
+                    // FireObservation instead matches the joined id_date_time_location key.
                     if (!uniqueFireIdList.Contains(fireId))
                     {
                         continue;
@@ -2454,7 +2454,7 @@ namespace RalteNex
         }
         #endregion
 
-        #region Miscelaneous Methods
+        #region Miscellaneous Methods
         private bool FireListContains(string ID, ArrayList uniqueFireIdList)
         {
             
