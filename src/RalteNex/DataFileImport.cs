@@ -1036,9 +1036,9 @@ namespace RalteNex
                     rtn = rtn | 99;
                 }
             }
-            catch (System.Exception exexc)
+            catch (System.Exception exc)
             {
-                Trace.WriteLine(methodIdentity + ":" + exexc.Message, this.ToString());
+                Trace.WriteLine(methodIdentity + ":" + exc.Message, this.ToString());
                 rtn = rtn | 99;
             }
 
